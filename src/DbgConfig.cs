@@ -27,7 +27,7 @@ public class DbgConfig
         if (File.Exists(cfgPath))
         {
             byte[] tbytes = File.ReadAllBytes(cfgPath);
-            string text    = Encoding.UTF8.GetString(tbytes);
+            string text    = Encoding.UTF8.GetString(tbytes).TrimStart('\uFEFF');
             configDict = LitJson.JsonMapper.ToObject<Dictionary<string, object>>(text);
         }
         else

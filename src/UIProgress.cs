@@ -30,11 +30,11 @@ public class UIProgress : MonoBehaviour
 
     public void SetTextProgress(string _text)
     {
-        textHint.text = _text;
+        textProgress.text = _text;
     }
 
     public void SetTextHint(string _text)
     {
-        textProgress.text = _text;
+        textHint.text = _text;
     }
 }

@@ -1,0 +1,72 @@
+// Stand-in of the Unity engine (no Unity here): cameras, layers and canvases. Nothing is drawn; the
+// components keep the state the code sets and reads.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum RenderMode { ScreenSpaceOverlay = 0, ScreenSpaceCamera = 1, WorldSpace = 2 }
+
+    public sealed class Camera : Behaviour
+    {
+        public delegate void CameraCallback(Camera cam);
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public Color backgroundColor { get; set; }
+        public int cullingMask { get; set; } = -1;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float fieldOfView { get; set; } = 60f;
+        public float depth { get; set; }
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public int pixelWidth { get { return Screen.width; } }
+        public int pixelHeight { get { return Screen.height; } }
+        public float aspect { get { return (float)Screen.width / Screen.height; } }
+
+        /// <summary>The first enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in Engine.AllSceneObjects())
+                    if (go.CompareTag("MainCamera") && go.activeInHierarchy)
+                    {
+                        Camera c = go.GetComponent<Camera>();
+                        if (c != null && c.enabled) return c;
+                    }
+                return null;
+            }
+        }
+    }
+
+    public struct LayerMask
+    {
+        static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+        int m_Mask;
+        public int value { get { return m_Mask; } set { m_Mask = value; } }
+        public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+        public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
+        public static string LayerToName(int layer) { return layer >= 0 && layer < s_Names.Length ? s_Names[layer] : string.Empty; }
+        public static int NameToLayer(string layerName)
+        {
+            int i = System.Array.IndexOf(s_Names, layerName);
+            return layerName.Length == 0 ? -1 : i;
+        }
+        public static int GetMask(params string[] layerNames)
+        {
+            int mask = 0;
+            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
+            return mask;
+        }
+    }
+
+    public sealed class Canvas : Behaviour
+    {
+        public RenderMode renderMode { get; set; }
+        public Camera worldCamera { get; set; }
+        public int sortingOrder { get; set; }
+        public bool overrideSorting { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+        public float planeDistance { get; set; } = 100f;
+    }
+}
