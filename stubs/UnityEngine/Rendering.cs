@@ -62,6 +62,7 @@ namespace UnityEngine
 
     public sealed class Canvas : Behaviour
     {
+        public delegate void WillRenderCanvases();
         public RenderMode renderMode { get; set; }
         public Camera worldCamera { get; set; }
         public int sortingOrder { get; set; }

@@ -24,3 +24,11 @@ namespace UnityEngine
         public Color color { get; set; } = Color.white;
     }
 }
+
+namespace UnityEngine
+{
+    public class RenderTexture : Texture
+    {
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+    }
+}

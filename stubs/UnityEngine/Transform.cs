@@ -141,6 +141,7 @@ namespace UnityEngine
 
     public sealed class RectTransform : Transform
     {
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
         public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);

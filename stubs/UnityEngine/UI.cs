@@ -91,6 +91,13 @@ namespace UnityEngine.UI
         }
     }
 
+    public class InputField : Selectable
+    {
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+        public string text { get; set; } = string.Empty;
+        public OnValidateInput onValidateInput { get; set; }
+    }
+
     public class Dropdown : Selectable
     {
         [Serializable] public class OptionData { public string text; public OptionData() { } public OptionData(string text) { this.text = text; } }

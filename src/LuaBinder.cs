@@ -1,0 +1,35 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers every Wrap of the build into a Lua state, each in the module of its type's namespace.
+/// </summary>
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        L.BeginModule(null);
+        ConfigWrap.Register(L);
+        ExtractViewWrap.Register(L);
+        ItemsJitterWrap.Register(L);
+        JPushComWrap.Register(L);
+        MyPhysics2DTriggerWrap.Register(L);
+        MyUtilWrap.Register(L);
+        TalkingDataScriptWrap.Register(L);
+        UpdateViewWrap.Register(L);
+        L.BeginModule("UnityEngine");
+        UnityEngine_ComponentWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("LuaFramework");
+        LuaFramework_ResourceManagerWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("PianoProject");
+        PianoProject_PianoEventMessageWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Cinemachine");
+        L.BeginModule("CinemachineBrain");
+        Cinemachine_CinemachineBrain_UpdateMethodWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+        L.EndModule();
+    }
+}
