@@ -76,7 +76,7 @@ namespace UnityEngine
         static GameObject Build(JsonElement json, Transform parent, List<KeyValuePair<Component, JsonElement>> fields)
         {
             JsonElement v;
-            GameObject go = new GameObject(json.TryGetProperty("name", out v) ? v.GetString() : "GameObject", null);
+            GameObject go = new GameObject(json.TryGetProperty("name", out v) ? v.GetString() : "GameObject", (SceneManagement.SceneData)null);
             if (json.TryGetProperty("active", out v)) go.SetActive(v.GetBoolean());
             if (json.TryGetProperty("layer", out v)) go.layer = v.GetInt32();
             if (json.TryGetProperty("tag", out v)) go.tag = v.GetString();

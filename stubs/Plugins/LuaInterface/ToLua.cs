@@ -46,6 +46,7 @@ namespace LuaInterface
         public static void Push(IntPtr L, long n) { LuaDLL.lua_pushinteger(L, n); }
         public static void Push(IntPtr L, double n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, LuaBaseRef r) { Push(L, (object)r); }
+        public static void Push(IntPtr L, UnityEngine.Object o) { Push(L, (object)o); }
         public static void Push(IntPtr L, Enum e) { Push(L, (object)e); }
         public static void Push(IntPtr L, Vector3 v) { Push(L, (object)v); }
         public static void Push(IntPtr L, Color c) { Push(L, (object)c); }
