@@ -34,7 +34,7 @@ namespace LuaInterface
 
         internal void Push(IntPtr L)
         {
-            if (!IsAlive) throw new LuaException("the Lua value " + name + " was disposed");
+            if (!IsAlive) throw new LuaException("the Lua value " + name + " was disposed or its state closed");
             LuaDLL.Lua(L).RawGetInteger(LuaRegistry.Index, reference);
         }
 
@@ -114,6 +114,7 @@ namespace LuaInterface
         /// <summary>Calls with the arguments (a Lua error becomes a LuaException) and returns every result.</summary>
         object[] Run(params object[] args)
         {
+            if (!IsAlive) throw new LuaException("the Lua function " + name + " was disposed or its state closed");
             IntPtr L = luaState.L;
             Lua l = luaState.lua;
             int top = l.GetTop();
@@ -129,6 +130,7 @@ namespace LuaInterface
 
         R Result<R>(params object[] args)
         {
+            if (!IsAlive) throw new LuaException("the Lua function " + name + " was disposed or its state closed");
             IntPtr L = luaState.L;
             Lua l = luaState.lua;
             int top = l.GetTop();
