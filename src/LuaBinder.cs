@@ -30,6 +30,11 @@ public static class LuaBinder
         Cinemachine_CinemachineBrain_UpdateMethodWrap.Register(L);
         L.EndModule();
         L.EndModule();
+        L.BeginModule("Picker");
+        L.BeginModule("MassivePickerScrollRect");
+        Picker_MassivePickerScrollRect_ItemSelectEventWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
         L.EndModule();
     }
 }
