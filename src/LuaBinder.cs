@@ -10,6 +10,7 @@ public static class LuaBinder
         L.BeginModule(null);
         ConfigWrap.Register(L);
         ExtractViewWrap.Register(L);
+        IAPManagerWrap.Register(L);
         ItemsJitterWrap.Register(L);
         JPushComWrap.Register(L);
         MyPhysics2DTriggerWrap.Register(L);
