@@ -4,8 +4,11 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
-        public Material material { get; set; }
+        [SerializeField] Material[] m_Materials = new Material[0];
+        public Material material { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { if (m_Materials.Length == 0) m_Materials = new Material[1]; m_Materials[0] = value; } }
         public Material sharedMaterial { get { return material; } set { material = value; } }
+        /// <summary>The material slots; the first is material.</summary>
+        public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = (Material[])value.Clone(); } }
     }
 
     public sealed class SpriteRenderer : Renderer
