@@ -9,7 +9,8 @@ It writes, under Assets/StreamingAssets/AssetBundles/:
   resources_update.ab   the update view (prefab and script)
   abres.bytes           the bundle config that ResourceManager reads
 and copies the view scripts into Resources as <name>.bytes, the fallback when no bundle is extracted;
-StreamingAssets/extract.txt lists what ExtractView copies to persistent storage.
+StreamingAssets/extract.txt lists what ExtractView copies to persistent storage (the bundles and the
+client certificate X509.cer that MyHttpClient reads from there).
 """
 import hashlib, json, os, zipfile
 
@@ -54,7 +55,7 @@ def main():
     with open(os.path.join(OUT, 'abres.bytes'), 'w') as f:
         json.dump({'resVer': '1.0.0', 'bdCfgList': configs}, f, indent=1)
         f.write('\n')
-    files = ['AssetBundles/abres.bytes'] + ['AssetBundles/' + c['path'] for c in configs]
+    files = ['AssetBundles/abres.bytes'] + ['AssetBundles/' + c['path'] for c in configs] + ['X509.cer']
     with open(os.path.join(ASSETS, 'StreamingAssets', 'extract.txt'), 'w') as f:
         json.dump(files, f)
         f.write('\n')

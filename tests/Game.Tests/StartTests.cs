@@ -49,7 +49,7 @@ namespace Game.Tests
             Start(develop);
             Assert.True(File.Exists(Path.Combine(PersistentPath, "extract.txt")));
             Assert.True(File.Exists(Path.Combine(PersistentPath, "AssetBundles/resources_lua.ab")));
-            Assert.Contains("extract: extract.txt (4/4)", log);
+            Assert.Contains("extract: extract.txt (5/5)", log);
             Assert.Contains("update: resources are current", log);
             Assert.Empty(errors);
 
