@@ -34,6 +34,7 @@ namespace UnityEngine
             switch (Path.GetExtension(fileName).ToLowerInvariant())
             {
                 case ".prefab": asset = Prefab(name, bytes); break;
+                case ".wav": asset = AudioClip.FromWav(bytes); break;
                 default: asset = new TextAsset(bytes); break;
             }
             asset.name = name;
