@@ -109,5 +109,21 @@ namespace Game.Tests
             MyNativeEvent.SendMessage("{\"ok\":1}");
             Assert.Equal("New native nil,Awake,OnEnable,reply {\"ok\":1}", Calls());
         }
+
+        [Fact]
+        public void DrawingTouchCSharpIsALuaBehaviourWhoseClassUsesItsFields()
+        {
+            lua.DoString(@"
+                Drawer = {}
+                function Drawer.New(comp) comp.erase = true; table.insert(calls, 'New ' .. comp.mainColor) return {} end", "drawer");
+            GameObject go = new GameObject("draw");
+            go.SetActive(false);
+            DrawingSpace.DrawingTouchCSharp drawing = go.AddComponent<DrawingSpace.DrawingTouchCSharp>();
+            drawing.clsName = "Drawer";
+            drawing.mainColor = 0.5f;
+            go.SetActive(true);
+            Assert.True(drawing.erase);
+            Assert.Equal("New 0.5", Calls());
+        }
     }
 }
