@@ -15,6 +15,7 @@ public static class LuaBinder
         MyPhysics2DTriggerWrap.Register(L);
         MyUtilWrap.Register(L);
         TalkingDataScriptWrap.Register(L);
+        UniWebViewWrap.Register(L);
         UpdateViewWrap.Register(L);
         L.BeginModule("UnityEngine");
         UnityEngine_ComponentWrap.Register(L);

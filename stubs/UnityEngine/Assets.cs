@@ -34,6 +34,7 @@ namespace UnityEngine
             switch (Path.GetExtension(fileName).ToLowerInvariant())
             {
                 case ".prefab": asset = Prefab(name, bytes); break;
+                case ".mat": asset = new Material(Shader.Find(Encoding.UTF8.GetString(bytes).Trim())); break; // the file holds its shader's name
                 default: asset = new TextAsset(bytes); break;
             }
             asset.name = name;

@@ -1,0 +1,171 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using LuaFramework;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The debug object and panel, Language, MyUtil, UpdateView's file helpers and the web view's binding.</summary>
+    public class DebugToolsTests : EngineTest
+    {
+        readonly List<string> log = new List<string>();
+
+        public DebugToolsTests()
+        {
+            foreach (string name in new[] { "_extractEnd", "_updateEnd" })
+            {
+                typeof(ExtractView).GetField(name, BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, false);
+                typeof(UpdateView).GetField(name, BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, false);
+            }
+            StartVideo.playEnd = true;
+            Application.logMessageReceived += (text, stack, type) => log.Add(text);
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            AppConst.DevelopMode = false;
+        }
+
+        LuaState Start()
+        {
+            AppConst.DevelopMode = true;
+            new GameObject("Main").AddComponent<Main>();
+            Assert.True(Engine.RunUntil(() => log.Contains("Main.lua: the game has started"), 10f), string.Join("\n", log));
+            return LuaManager.GetLuaState();
+        }
+
+        long Opened(LuaState lua, int touches)
+        {
+            Input.SetTouches(new Touch[touches]);
+            Engine.Step();
+            return lua.DoString<long>("return opened or 0", "opened");
+        }
+
+        [Fact]
+        public void SixTouchesOpenTheDebugPanelOnlyOnChannelCeShiAndOnceUntilAllFingersLift()
+        {
+            LuaState lua = Start();
+            MyDebug.Startup();
+            Assert.Single(Object.FindObjectsOfType<MyDebug>());
+            lua.DoString("UIMyDebug = { Open = function() opened = (opened or 0) + 1 end }", "debug");
+            Assert.Equal(0, Opened(lua, 6));
+            Config.SetConfig(Config.ChannelId, "CeShi");
+            Assert.Equal(0, Opened(lua, 5));
+            Assert.Equal(1, Opened(lua, 6));
+            Assert.Equal(1, Opened(lua, 6));
+            Assert.Equal(1, Opened(lua, 1));
+            Assert.Equal(1, Opened(lua, 7));
+            Assert.Equal(1, Opened(lua, 0));
+            Assert.Equal(2, Opened(lua, 6));
+        }
+
+        [Fact]
+        public void LanguageGivesARowsTextAndAnEmptyStringForAnUnknownIdOrLanguage()
+        {
+            Start();
+            Assert.Equal("確定", Language.GetLangData("ok", Language.zhtw));
+            Assert.Equal("取消", Language.GetLangData("cancel", Language.zhcn));
+            Assert.Equal(string.Empty, Language.GetLangData("none", Language.zhcn));
+            Assert.Equal(string.Empty, Language.GetLangData("ok", "en"));
+        }
+
+        [Fact]
+        public void FindTransformFindsNestedAndDontDestroyOnLoadObjectsFromLua()
+        {
+            LuaState lua = Start();
+            Transform panel = new GameObject("Panel").transform;
+            panel.SetParent(new GameObject("UI").transform);
+            new GameObject("Button").transform.SetParent(panel);
+            string found = lua.DoString<string>(@"
+                return MyUtil.GetNodePath(MyUtil.FindTransform('/UI/Panel/Button')) .. ',' ..
+                    MyUtil.GetNodePath(MyUtil.FindTransform('GameManager')) .. ',' ..
+                    MyUtil.GetNodePath(MyUtil.FindTransform('MyDebug')) .. ',' ..
+                    tostring(MyUtil.FindTransform('Nothing'))", "find");
+            Assert.Equal("/UI/Panel/Button,/GameManager,/MyDebug,nil", found);
+        }
+
+        [Fact]
+        public void GreyMaterialComesFromMaterialsGreyAndResetGivesSpritesDefault()
+        {
+            LuaState lua = Start();
+            GameObject sprite = new GameObject("Sprite");
+            SpriteRenderer renderer = sprite.AddComponent<SpriteRenderer>();
+            lua["sprite"] = sprite;
+            lua["plain"] = new GameObject("Plain");
+            lua.DoString("MyUtil.ChangeMaterialGrey(sprite) MyUtil.ChangeMaterialGrey(plain)", "grey");
+            Assert.Equal("Custom/Grey", renderer.material.shader.name);
+            lua.DoString("MyUtil.ResetMaterialGrey(sprite)", "reset");
+            Assert.Equal("Sprites/Default", renderer.material.shader.name);
+        }
+
+        [Fact]
+        public void ClearFolderEmptiesNestedAndReadOnlyEntriesAndDeleteFolderAndCreateDirLeavesItEmpty()
+        {
+            LuaState lua = Start();
+            string dir = Path.Combine(Root, "cache");
+            Directory.CreateDirectory(Path.Combine(dir, "sub", "deep"));
+            File.WriteAllText(Path.Combine(dir, "sub", "deep", "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+            File.SetAttributes(Path.Combine(dir, "b.txt"), FileAttributes.ReadOnly);
+            lua["dir"] = dir;
+            lua.DoString("MyUtil.ClearFolder(dir)", "clear");
+            Assert.Empty(Directory.GetFileSystemEntries(dir));
+            File.WriteAllText(Path.Combine(dir, "c.txt"), "c");
+            Assert.True(lua.DoString<bool>("local had = MyUtil.FileExists(dir .. '/c.txt') MyUtil.DeleteFolderAndCreateDir(dir) return had", "recreate"));
+            Assert.Empty(Directory.GetFileSystemEntries(dir));
+        }
+
+        [Fact]
+        public void TheUpdateScriptMovesDownloadsOverOldFilesAndRestoresBackups()
+        {
+            string download = Path.Combine(Root, "download"), res = Path.Combine(Root, "res");
+            Directory.CreateDirectory(Path.Combine(download, "sub"));
+            Directory.CreateDirectory(Path.Combine(res, "sub"));
+            File.WriteAllText(Path.Combine(download, "sub", "a.ab"), "new");
+            File.WriteAllText(Path.Combine(res, "sub", "a.ab"), "old");
+            File.WriteAllText(Path.Combine(res, "b.ab"), "half");
+            File.WriteAllText(Path.Combine(res, "b.ab.bak"), "whole");
+            File.WriteAllText(Path.Combine(DataPath, "_Scripts/Lua/Update/UpdateResource.lua"), @"
+                Files = {}
+                function Files:Awake(transform) self.view = transform:GetComponent(typeof(UpdateView)) end
+                function Files:Start()
+                    local v, res = self.view, [[" + res + @"]]
+                    v:CheckBackupFile(res)
+                    moved = v:CopyFileByDir([[" + download + @"]], res)
+                    v:WriteAllBytes(res .. '/c.ab', MyUtil.StringToByteArr('written'))
+                    read = v:ReadAllText(res .. '/c.ab') .. ',' .. tostring(v:ReadAllText(res .. '/none'))
+                    v:UpdateEnd()
+                end
+                return 'Files'");
+            LuaState lua = Start();
+            Assert.True(lua.DoString<bool>("return moved", "moved"));
+            Assert.Equal("new", File.ReadAllText(Path.Combine(res, "sub", "a.ab")));
+            Assert.Equal("whole", File.ReadAllText(Path.Combine(res, "b.ab")));
+            Assert.Empty(Directory.GetFiles(res, "*.bak", SearchOption.AllDirectories));
+            Assert.Empty(Directory.GetFiles(download, "*", SearchOption.AllDirectories));
+            Assert.Equal("written,nil", lua.DoString<string>("return read", "read"));
+        }
+
+        [Fact]
+        public void AScriptDrivesAWebViewThroughItsWrap()
+        {
+            LuaState lua = Start();
+            lua["web"] = new GameObject("Web").AddComponent<UniWebView>();
+            lua["edge"] = UniWebViewTransitionEdge.Top;
+            string seen = lua.DoString<string>(@"
+                local started = function(view, url) end
+                web.OnPageStarted = web.OnPageStarted + UniWebView.PageStartedDelegate(started)
+                web.OnPageStarted = web.OnPageStarted - UniWebView.PageStartedDelegate(started)
+                local ok = pcall(function() web.OnShouldClose = function() return true end end)
+                web:Load('http://127.0.0.1/page')
+                local shown = false
+                web:Show(true, edge, 0.2, function() shown = true end)
+                return web.Url .. ',' .. tostring(ok) .. ',' .. tostring(shown)", "web");
+            Assert.Equal("http://127.0.0.1/page,false,true", seen);
+        }
+    }
+}
