@@ -33,8 +33,8 @@ namespace UnityEngine
             Object asset;
             switch (Path.GetExtension(fileName).ToLowerInvariant())
             {
-                case ".prefab": asset = Prefab(name, bytes); break;
                 case ".mat": asset = new Material(Shader.Find(Encoding.UTF8.GetString(bytes).Trim())); break; // the file holds its shader's name
+                case ".prefab": asset = Prefab(name, bytes); break;
                 default: asset = new TextAsset(bytes); break;
             }
             asset.name = name;
