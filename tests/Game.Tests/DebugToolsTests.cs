@@ -4,6 +4,8 @@ using System.Reflection;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -61,6 +63,39 @@ namespace Game.Tests
             Assert.Equal(1, Opened(lua, 7));
             Assert.Equal(1, Opened(lua, 0));
             Assert.Equal(2, Opened(lua, 6));
+        }
+
+        static void Click(UIMyDebug panel, string path)
+        {
+            panel.transform.Find("Panel/" + path).GetComponent<Button>().onClick.Invoke();
+        }
+
+        [Fact]
+        public void TheDebugPanelsButtonsCallTheirLuaFunctionsClearPlayerPrefsCloseAndGoToTheChosenScene()
+        {
+            LuaState lua = Start();
+            lua.DoString(@"calls = ''
+                UI = { CloseAll = function() calls = calls .. 'closeAll,' end }
+                MyUtilEx = { AddAllMinGame = function() calls = calls .. 'min,' end, AddAllMaxGame = function() calls = calls .. 'max,' end }", "debug");
+            PlayerPrefs.SetInt("level", 3);
+            UIMyDebug.OpenUI();
+            Engine.Step();
+            UIMyDebug panel = Object.FindObjectOfType<UIMyDebug>();
+            Click(panel, "LeftPanel/GamePanel/MinBtn");
+            Click(panel, "LeftPanel/GamePanel/MaxBtn");
+            Click(panel, "LeftPanel/SettingPanel/CleanBtn");
+            Assert.False(PlayerPrefs.HasKey("level"));
+            Click(panel, "CloseBtn");
+            Engine.Step();
+            Assert.Null(Object.FindObjectOfType<UIMyDebug>());
+
+            UIMyDebug.OpenUI();
+            Engine.Step();
+            panel = Object.FindObjectOfType<UIMyDebug>();
+            panel.transform.Find("Panel/LeftPanel/ScenePanel/Dropdown").GetComponent<Dropdown>().value = 2;
+            Click(panel, "LeftPanel/ScenePanel/GotoBtn");
+            Assert.True(Engine.RunUntil(() => SceneManager.GetActiveScene().name == "SiWeiWorld", 2f));
+            Assert.Equal("min,max,closeAll,", lua.DoString<string>("return calls", "calls"));
         }
 
         [Fact]
