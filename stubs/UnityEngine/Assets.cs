@@ -33,6 +33,7 @@ namespace UnityEngine
             Object asset;
             switch (Path.GetExtension(fileName).ToLowerInvariant())
             {
+                case ".mat": asset = new Material(Shader.Find(Encoding.UTF8.GetString(bytes).Trim())); break; // the file holds its shader's name
                 case ".prefab": asset = Prefab(name, bytes); break;
                 case ".wav": asset = AudioClip.FromWav(bytes); break;
                 default: asset = new TextAsset(bytes); break;
