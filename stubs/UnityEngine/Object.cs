@@ -29,6 +29,7 @@ namespace UnityEngine
         public override bool Equals(object other)
         {
             Object o = other as Object;
+            if (ReferenceEquals(this, other)) return true;
             if (other != null && o == null) return false;
             return this == o;
         }
