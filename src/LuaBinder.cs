@@ -20,6 +20,7 @@ public static class LuaBinder
         UnityEngine_ComponentWrap.Register(L);
         L.EndModule();
         L.BeginModule("LuaFramework");
+        LuaFramework_LuaHelperWrap.Register(L);
         LuaFramework_ResourceManagerWrap.Register(L);
         L.EndModule();
         L.BeginModule("PianoProject");

@@ -143,6 +143,9 @@ namespace LuaFramework {
         }
 
         public void CloseAllPanel() {
+            for (int i = Parent.childCount - 1; i >= 0; i--) {
+                DestroyImmediate(Parent.GetChild(i).gameObject);
+            }
         }
 
         public GameObject IsOpenPanel(string assetPath) {

@@ -122,6 +122,17 @@ namespace LuaFramework
             }
         }
 
+        //卸载已加载的bundle，isThorough时连同从它加载的资源
+        public void UnloadAssetBundle(string abName, bool isThorough)
+        {
+            BundleRefInfo refInfo = null;
+            if (ab2abRef.TryGetValue(abName, out refInfo))
+            {
+                refInfo.assetBundle.Unload(isThorough);
+                ab2abRef.Remove(abName);
+            }
+        }
+
         //Cache机制相关的处理
         public List<string> GetCacheBundleList()
         {

@@ -60,6 +60,7 @@ namespace LuaFramework
 
         public void UnloadAssetBundle(string abName, bool isThorough = false)
         {
+            bundleResLoad.UnloadAssetBundle(abName, isThorough);
         }
 
         //load asset 异步

@@ -1,0 +1,35 @@
+#region auto generate code
+#if UNITY_ANDROID || UNITY_IPHONE || UNITY_IOS || UNITY_EDITOR
+using UnityEngine;
+using System;
+using LuaInterface;
+/// <summary>
+/// auto generate code
+/// </summary>
+public class LuaFramework_LuaHelperWrap
+{
+	public static void Register( LuaState L)
+	{
+		L.BeginStaticLibs("LuaHelper");
+		L.RegFunction("GetResManager", GetResManager);
+		L.EndStaticLibs();
+	}
+
+	[MonoPInvokeCallbackAttribute( typeof( LuaCSFunction ) )]
+	static int GetResManager(System.IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 0);
+			LuaFramework.ResourceManager o = LuaFramework.LuaHelper.GetResManager();
+			ToLua.Push(L, o);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+}
+#endif
+#endregion
