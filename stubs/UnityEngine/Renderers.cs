@@ -6,6 +6,7 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public Material material { get; set; }
         public Material sharedMaterial { get { return material; } set { material = value; } }
+        public string sortingLayerName { get; set; } = "Default";
     }
 
     public sealed class SpriteRenderer : Renderer

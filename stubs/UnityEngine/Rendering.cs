@@ -23,6 +23,21 @@ namespace UnityEngine
         public int pixelHeight { get { return Screen.height; } }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
 
+        /// <summary>Half the view's height at depth z: orthographicSize, or from fieldOfView in perspective.</summary>
+        float HalfHeight(float z) { return orthographic ? orthographicSize : z * (float)System.Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad); }
+        /// <summary>Pixels from the bottom left; z is the depth in front of the camera.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float h = HalfHeight(v.z);
+            return new Vector3(pixelWidth * (0.5f + v.x / (2f * h * aspect)), pixelHeight * (0.5f + v.y / (2f * h)), v.z);
+        }
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            float h = HalfHeight(position.z);
+            return transform.position + transform.rotation * new Vector3((position.x / pixelWidth - 0.5f) * 2f * h * aspect, (position.y / pixelHeight - 0.5f) * 2f * h, position.z);
+        }
+
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main
         {

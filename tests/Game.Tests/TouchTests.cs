@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Tasks;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Behaviour-tree touch tasks, event triggers and physics triggers.</summary>
+    public class TouchTests : EngineTest
+    {
+        readonly LuaState lua = new LuaState();
+        readonly PhysicsRaycaster raycaster;
+
+        public TouchTests()
+        {
+            LuaBinder.Bind(lua);
+            DelegateFactory.Init();
+            GameObject cam = new GameObject("Main Camera") { tag = "MainCamera" };
+            cam.transform.position = new Vector3(0, 0, -10);
+            cam.AddComponent<Camera>().orthographic = true;
+            raycaster = cam.AddComponent<PhysicsRaycaster>();
+            raycaster.eventMask = 1;
+        }
+
+        public override void Dispose()
+        {
+            lua.Dispose();
+            base.Dispose();
+        }
+
+        static bool Click(GameObject go) { return ExecuteEvents.Execute(go, new PointerEventData { pointerPress = go }, ExecuteEvents.pointerClickHandler); }
+
+        [Fact]
+        public void ABehaviorRunningTouch2DActionSucceedsOnAClickAndPutsBackTheLayerMaskAndCollider()
+        {
+            GameObject button = new GameObject("button") { layer = 0 };
+            Collider collider = button.AddComponent<Collider>();
+            collider.enabled = false;
+            Behavior tree = new GameObject("tree").AddComponent<Behavior>();
+            tree.GetBehaviorSource().Tasks.Add(new Touch2DAction { clickTran = new SharedTransform { Name = "button", IsShared = true }, layer = 4 });
+            tree.SetVariable("button", new SharedTransform());
+            lua["tree"] = tree;
+            lua["button"] = button.transform;
+            lua.DoString(@"
+                tree:SetVariableValue('button', button)
+                tree.OnBehaviorEnd = tree.OnBehaviorEnd + function(b) ended = b:GetOwnerName() end", "tree");
+            Engine.Step();
+
+            Assert.Equal(4, button.layer);
+            Assert.Equal(1 | 1 << 4, raycaster.eventMask.value);
+            Assert.True(collider.enabled);
+            Engine.RunFor(0.5f);
+            Assert.Equal(TaskStatus.Running, tree.ExecutionStatus);
+
+            Assert.True(Click(button));
+            Engine.Step();
+            Assert.Equal(TaskStatus.Success, tree.ExecutionStatus);
+            Assert.Equal("tree", lua.DoString<string>("return ended", "ended"));
+            Assert.Equal(0, button.layer);
+            Assert.Equal(1, raycaster.eventMask.value);
+            Assert.False(collider.enabled);
+            Assert.False(Click(button));
+        }
+
+        [Fact]
+        public void MyPhysics2DTriggerListenersAddedFromLuaGetEnterAndExitUntilRemoved()
+        {
+            MyPhysics2DTrigger trigger = new GameObject("ball").AddComponent<MyPhysics2DTrigger>();
+            Collider2D wall = new GameObject("wall").AddComponent<Collider2D>();
+            lua["trigger"] = trigger;
+            lua.DoString(@"
+                seen = ''
+                local T = MyPhysics2DTrigger.Physics2DTriggerType
+                trigger:AddListener(T.TriggerEnter, function(c) seen = seen .. 'enter ' .. tostring(c) .. ';' end)
+                trigger:AddListener(T.TriggerExit, function(c) seen = seen .. 'exit;' end)", "listen");
+
+            trigger.SendMessage("OnTriggerEnter2D", wall);
+            trigger.SendMessage("OnTriggerExit2D", wall);
+            lua.DoString("trigger:RemoveListener(MyPhysics2DTrigger.Physics2DTriggerType.TriggerEnter)", "remove");
+            trigger.SendMessage("OnTriggerEnter2D", wall);
+            trigger.SendMessage("OnTriggerExit2D", wall);
+
+            Assert.Equal("enter " + wall + ";exit;exit;", lua.DoString<string>("return seen", "seen"));
+        }
+
+        [Fact]
+        public void MyEventTriggerFiresAnActionAddedTwiceOnceAndStopsWhenItOrAllAreRemoved()
+        {
+            GameObject go = new GameObject("card");
+            MyEventTrigger trigger = go.AddComponent<MyEventTrigger>();
+            List<string> calls = new List<string>();
+            UnityEngine.Events.UnityAction<BaseEventData> once = d => calls.Add("once");
+            trigger.AddListener(EventTriggerType.PointerClick, once);
+            trigger.AddListener(EventTriggerType.PointerClick, once);
+            trigger.AddListener(EventTriggerType.PointerClick, d => calls.Add("other"));
+            trigger.AddListener(EventTriggerType.PointerDown, d => calls.Add("down"));
+            Assert.Equal(2, trigger.triggers.Count);
+
+            Click(go);
+            Assert.Equal(new[] { "once", "other" }, calls);
+            trigger.RemoveListener(EventTriggerType.PointerClick, once);
+            Click(go);
+            Assert.Equal(new[] { "once", "other", "other" }, calls);
+            trigger.RemoveListener(EventTriggerType.PointerClick);
+            Click(go);
+            ExecuteEvents.Execute(go, new PointerEventData(), ExecuteEvents.pointerDownHandler);
+            Assert.Equal(new[] { "once", "other", "other", "down" }, calls);
+        }
+    }
+}
