@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using EazyTools.SoundManager;
+using SoundManager = EazyTools.SoundManager.SoundManager;
 public static class MySoundManager
 {
     static int musicID = -1;

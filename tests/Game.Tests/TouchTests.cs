@@ -65,6 +65,92 @@ namespace Game.Tests
             Assert.False(Click(button));
         }
 
+        /// <summary>An apple at the origin to drag onto a basket 3 units to the right, with a TouchDrag2DAction running.</summary>
+        sealed class Drag
+        {
+            public readonly GameObject apple = new GameObject("apple"), basket = new GameObject("basket");
+            public readonly Collider2D basketCollider;
+            public readonly TouchDrag2DAction task;
+            public readonly Behavior tree = new GameObject("tree").AddComponent<Behavior>();
+
+            public Drag()
+            {
+                apple.AddComponent<SpriteRenderer>().sortingLayerName = "Fruit";
+                apple.AddComponent<Collider2D>();
+                basket.transform.position = new Vector3(3, 0, 0);
+                basketCollider = basket.AddComponent<Collider2D>();
+                basketCollider.enabled = false;
+                task = new TouchDrag2DAction
+                {
+                    dragTran = apple.transform, targetTran = basket.transform, layer = 4,
+                    drawUpClip = new AudioClip { name = "up" }, layDown = new AudioClip { name = "down" }, wrong = new AudioClip { name = "wrong" },
+                };
+                tree.GetBehaviorSource().Tasks.Add(task);
+                Engine.Step();
+            }
+
+            bool Send<T>(ExecuteEvents.EventFunction<T> handler, Vector2 delta) where T : IEventSystemHandler
+            {
+                return ExecuteEvents.Execute(apple, new PointerEventData { pointerPress = apple, delta = delta }, handler);
+            }
+
+            /// <summary>Presses the apple and moves it by the delta in pixels.</summary>
+            public void Move(Vector2 delta)
+            {
+                Assert.True(Send(ExecuteEvents.beginDragHandler, Vector2.zero));
+                Assert.Equal("Drag", apple.GetComponent<SpriteRenderer>().sortingLayerName);
+                Assert.True(Send(ExecuteEvents.dragHandler, delta));
+            }
+
+            public bool Release() { return Send(ExecuteEvents.endDragHandler, Vector2.zero); }
+
+            public static bool Playing(AudioClip clip)
+            {
+                return System.Array.Exists(Object.FindObjectsOfType<AudioSource>(), s => s.clip == clip && s.isPlaying);
+            }
+        }
+
+        [Fact]
+        public void TouchDrag2DActionSucceedsWhenTheDragReachesTheTargetAndPlaysTheLayDownClip()
+        {
+            Drag drag = new Drag();
+            Assert.True(drag.basketCollider.enabled);
+            Assert.True(drag.apple.GetComponent<Collider2D>().isTrigger);
+            Assert.Equal(RigidbodyType2D.Kinematic, drag.apple.GetComponent<Rigidbody2D>().bodyType);
+
+            drag.Move(new Vector2(1080 / 10f * 3, 0));
+            Assert.True(Drag.Playing(drag.task.drawUpClip));
+            Assert.True(drag.task.isDrag.Value);
+            Assert.True(Vector3.Distance(new Vector3(3, 0, 0), drag.apple.transform.position) < 1e-3f);
+            drag.apple.SendMessage("OnTriggerEnter2D", drag.basketCollider);
+            Engine.Step();
+
+            Assert.Equal(TaskStatus.Success, drag.tree.ExecutionStatus);
+            Assert.True(Drag.Playing(drag.task.layDown));
+            Assert.Equal(0, drag.apple.layer);
+            Assert.False(drag.basketCollider.enabled);
+            Assert.False(drag.Release());
+            Assert.True(Vector3.Distance(new Vector3(3, 0, 0), drag.apple.transform.position) < 1e-3f);
+        }
+
+        [Fact]
+        public void TouchDrag2DActionPutsTheObjectBackAndPlaysTheWrongClipWhenLetGoElsewhere()
+        {
+            Drag drag = new Drag();
+            drag.Move(new Vector2(100, 50));
+            Assert.NotEqual(Vector3.zero, drag.apple.transform.position);
+            Assert.True(drag.Release());
+            Engine.Step();
+
+            Assert.Equal(Vector3.zero, drag.apple.transform.position);
+            Assert.Equal("Fruit", drag.apple.GetComponent<SpriteRenderer>().sortingLayerName);
+            Assert.False(drag.task.isDrag.Value);
+            Assert.True(Drag.Playing(drag.task.wrong));
+            Assert.False(Drag.Playing(drag.task.layDown));
+            Assert.Equal(TaskStatus.Running, drag.tree.ExecutionStatus);
+            Assert.Equal(4, drag.apple.layer);
+        }
+
         [Fact]
         public void MyPhysics2DTriggerListenersAddedFromLuaGetEnterAndExitUntilRemoved()
         {
