@@ -9,6 +9,7 @@ namespace UnityEngine
         public Material sharedMaterial { get { return material; } set { material = value; } }
         /// <summary>The material slots; the first is material.</summary>
         public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = (Material[])value.Clone(); } }
+        public string sortingLayerName { get; set; } = "Default";
     }
 
     public sealed class SpriteRenderer : Renderer
