@@ -13,6 +13,8 @@ public static class LuaBinder
         IAPManagerWrap.Register(L);
         ItemsJitterWrap.Register(L);
         JPushComWrap.Register(L);
+        LuaKVDataWrap.Register(L);
+        LuaXxxPlayableBehaviourWrap.Register(L);
         MyBrushDataWrap.Register(L);
         MyPhysics2DTriggerWrap.Register(L);
         MyUtilWrap.Register(L);
@@ -20,6 +22,10 @@ public static class LuaBinder
         UpdateViewWrap.Register(L);
         L.BeginModule("UnityEngine");
         UnityEngine_ComponentWrap.Register(L);
+        L.BeginModule("Playables");
+        UnityEngine_Playables_PlayableBehaviourWrap.Register(L);
+        UnityEngine_Playables_DirectorUpdateModeWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.BeginModule("LuaFramework");
         LuaFramework_ResourceManagerWrap.Register(L);

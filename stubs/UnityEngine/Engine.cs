@@ -29,6 +29,7 @@ namespace UnityEngine
             foreach (GameObject root in Roots()) Object.DestroyImmediate(root);
             behaviours.Clear(); coroutines.Clear(); pendingDestroy.Clear(); operations.Clear();
             lock (mainThreadQueue) mainThreadQueue.Clear();
+            Playables.GraphData.s_Playing.Clear();
             Time.Reset();
             Application.Reset(dataPath);
             Screen.SetResolution(1920, 1080, true);
@@ -58,6 +59,7 @@ namespace UnityEngine
             Send("Update");
             foreach (Coroutine c in coroutines.ToArray())
                 if (!c.Done && c.Ready(false)) Advance(c);
+            Playables.PlayableGraph.EvaluatePlaying(Time.deltaTime);
             Send("LateUpdate");
             foreach (Coroutine c in coroutines.ToArray())
                 if (!c.Done && c.Ready(true)) Advance(c);
