@@ -13,6 +13,8 @@ public static class LuaBinder
         IAPManagerWrap.Register(L);
         ItemsJitterWrap.Register(L);
         JPushComWrap.Register(L);
+        LuaKVDataWrap.Register(L);
+        LuaXxxPlayableBehaviourWrap.Register(L);
         MyBrushDataWrap.Register(L);
         MyPhysics2DTriggerWrap.Register(L);
         MyUtilWrap.Register(L);
@@ -28,6 +30,10 @@ public static class LuaBinder
         UnityEngine_SortingLayerWrap.Register(L);
         L.BeginModule("EventSystems");
         UnityEngine_EventSystems_ExecuteEventsWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Playables");
+        UnityEngine_Playables_PlayableBehaviourWrap.Register(L);
+        UnityEngine_Playables_DirectorUpdateModeWrap.Register(L);
         L.EndModule();
         L.EndModule();
         L.BeginModule("LuaFramework");
