@@ -13,6 +13,8 @@ public static class LuaBinder
         IAPManagerWrap.Register(L);
         ItemsJitterWrap.Register(L);
         JPushComWrap.Register(L);
+        LeanTweenPathWrap.Register(L);
+        LeanTweenTypeWrap.Register(L);
         MyBrushDataWrap.Register(L);
         MyPhysics2DTriggerWrap.Register(L);
         MyUtilWrap.Register(L);

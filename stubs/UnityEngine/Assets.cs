@@ -1,7 +1,8 @@
 // Stand-in of the Unity engine (no Unity here): assets. Resources.Load("a/b") reads
 // Assets/**/Resources/a/b.<ext>; an AssetBundle file is a zip archive whose entries are assets.
 // Kinds: any file loads as a TextAsset; .prefab is JSON {"name", "active", "layer", "tag",
-// "components":[{"type", "fields":{…}}], "children":[…]} and loads as a GameObject template.
+// "components":[{"type", "fields":{…}}], "children":[…]} and loads as a GameObject template; .mat is
+// JSON {"shader", "textures":{"_MainTex":[width, height]}}, a material with blank textures.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,6 +36,7 @@ namespace UnityEngine
             {
                 case ".prefab": asset = Prefab(name, bytes); break;
                 case ".wav": asset = AudioClip.FromWav(bytes); break;
+                case ".mat": asset = Material.FromJson(bytes); break;
                 default: asset = new TextAsset(bytes); break;
             }
             asset.name = name;

@@ -35,6 +35,7 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
+        public bool playOnAwake { get; set; } = true;
         public bool isPlaying
         {
             get { return m_Playing && !m_Paused && clip != null && (loop || Time.unscaledTime - m_Start < clip.length); }

@@ -29,7 +29,7 @@ namespace UnityEngine
         public override bool Equals(object other)
         {
             Object o = other as Object;
-            if (other != null && o == null) return false;
+            if (other != null && (object)o == null) return false;
             return this == o;
         }
         public override int GetHashCode() { return m_InstanceID; }

@@ -36,6 +36,20 @@ namespace UnityEngine
         public bool HasProperty(string name) { return m_Textures.ContainsKey(name); }
         public Texture GetTexture(string name) { Texture t; return m_Textures.TryGetValue(name, out t) ? t : null; }
         public void SetTexture(string name, Texture value) { m_Textures[name] = value; }
+
+        /// <summary>A material file (AssetKinds): its shader's name and blank textures of the sizes given.</summary>
+        internal static Material FromJson(byte[] json)
+        {
+            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(json))
+            {
+                System.Text.Json.JsonElement v;
+                Material m = new Material(Shader.Find(doc.RootElement.TryGetProperty("shader", out v) ? v.GetString() : "Standard"));
+                if (doc.RootElement.TryGetProperty("textures", out v))
+                    foreach (System.Text.Json.JsonProperty p in v.EnumerateObject())
+                        m.SetTexture(p.Name, new Texture2D(p.Value[0].GetInt32(), p.Value[1].GetInt32()) { name = p.Name });
+                return m;
+            }
+        }
     }
 }
 
