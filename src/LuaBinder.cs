@@ -13,6 +13,8 @@ public static class LuaBinder
         IAPManagerWrap.Register(L);
         ItemsJitterWrap.Register(L);
         JPushComWrap.Register(L);
+        LeanTweenPathWrap.Register(L);
+        LeanTweenTypeWrap.Register(L);
         LuaKVDataWrap.Register(L);
         LuaXxxPlayableBehaviourWrap.Register(L);
         MyBrushDataWrap.Register(L);

@@ -30,7 +30,7 @@ namespace UnityEngine
         {
             Object o = other as Object;
             if (ReferenceEquals(this, other)) return true;
-            if (other != null && o == null) return false;
+            if (other != null && (object)o == null) return false;
             return this == o;
         }
         public override int GetHashCode() { return m_InstanceID; }
