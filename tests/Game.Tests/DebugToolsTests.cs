@@ -13,33 +13,6 @@ namespace Game.Tests
     /// <summary>The debug object and panel, Language, MyUtil, UpdateView's file helpers and the web view's binding.</summary>
     public class DebugToolsTests : EngineTest
     {
-        readonly List<string> log = new List<string>();
-
-        public DebugToolsTests()
-        {
-            foreach (string name in new[] { "_extractEnd", "_updateEnd" })
-            {
-                typeof(ExtractView).GetField(name, BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, false);
-                typeof(UpdateView).GetField(name, BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, false);
-            }
-            StartVideo.playEnd = true;
-            Application.logMessageReceived += (text, stack, type) => log.Add(text);
-        }
-
-        public override void Dispose()
-        {
-            base.Dispose();
-            AppConst.DevelopMode = false;
-        }
-
-        LuaState Start()
-        {
-            AppConst.DevelopMode = true;
-            new GameObject("Main").AddComponent<Main>();
-            Assert.True(Engine.RunUntil(() => log.Contains("Main.lua: the game has started"), 10f), string.Join("\n", log));
-            return LuaManager.GetLuaState();
-        }
-
         long Opened(LuaState lua, int touches)
         {
             Input.SetTouches(new Touch[touches]);
@@ -50,7 +23,7 @@ namespace Game.Tests
         [Fact]
         public void SixTouchesOpenTheDebugPanelOnlyOnChannelCeShiAndOnceUntilAllFingersLift()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             MyDebug.Startup();
             Assert.Single(Object.FindObjectsOfType<MyDebug>());
             lua.DoString("UIMyDebug = { Open = function() opened = (opened or 0) + 1 end }", "debug");
@@ -73,7 +46,7 @@ namespace Game.Tests
         [Fact]
         public void TheDebugPanelsButtonsCallTheirLuaFunctionsClearPlayerPrefsCloseAndGoToTheChosenScene()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             lua.DoString(@"calls = ''
                 UI = { CloseAll = function() calls = calls .. 'closeAll,' end }
                 MyUtilEx = { AddAllMinGame = function() calls = calls .. 'min,' end, AddAllMaxGame = function() calls = calls .. 'max,' end }", "debug");
@@ -101,7 +74,7 @@ namespace Game.Tests
         [Fact]
         public void LanguageGivesARowsTextAndAnEmptyStringForAnUnknownIdOrLanguage()
         {
-            Start();
+            StartGame(true);
             Assert.Equal("確定", Language.GetLangData("ok", Language.zhtw));
             Assert.Equal("取消", Language.GetLangData("cancel", Language.zhcn));
             Assert.Equal(string.Empty, Language.GetLangData("none", Language.zhcn));
@@ -111,7 +84,7 @@ namespace Game.Tests
         [Fact]
         public void FindTransformFindsNestedAndDontDestroyOnLoadObjectsFromLua()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             Transform panel = new GameObject("Panel").transform;
             panel.SetParent(new GameObject("UI").transform);
             new GameObject("Button").transform.SetParent(panel);
@@ -126,7 +99,7 @@ namespace Game.Tests
         [Fact]
         public void GreyMaterialComesFromMaterialsGreyAndResetGivesSpritesDefault()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             GameObject sprite = new GameObject("Sprite");
             SpriteRenderer renderer = sprite.AddComponent<SpriteRenderer>();
             lua["sprite"] = sprite;
@@ -140,7 +113,7 @@ namespace Game.Tests
         [Fact]
         public void ClearFolderEmptiesNestedAndReadOnlyEntriesAndDeleteFolderAndCreateDirLeavesItEmpty()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             string dir = Path.Combine(Root, "cache");
             Directory.CreateDirectory(Path.Combine(dir, "sub", "deep"));
             File.WriteAllText(Path.Combine(dir, "sub", "deep", "a.txt"), "a");
@@ -176,7 +149,7 @@ namespace Game.Tests
                     v:UpdateEnd()
                 end
                 return 'Files'");
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             Assert.True(lua.DoString<bool>("return moved", "moved"));
             Assert.Equal("new", File.ReadAllText(Path.Combine(res, "sub", "a.ab")));
             Assert.Equal("whole", File.ReadAllText(Path.Combine(res, "b.ab")));
@@ -188,7 +161,7 @@ namespace Game.Tests
         [Fact]
         public void AScriptDrivesAWebViewThroughItsWrap()
         {
-            LuaState lua = Start();
+            LuaState lua = StartGame(true);
             lua["web"] = new GameObject("Web").AddComponent<UniWebView>();
             lua["edge"] = UniWebViewTransitionEdge.Top;
             string seen = lua.DoString<string>(@"

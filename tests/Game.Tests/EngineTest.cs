@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using LuaFramework;
+using LuaInterface;
 using UnityEngine;
+using Xunit;
 
 namespace Game.Tests
 {
@@ -9,6 +14,9 @@ namespace Game.Tests
     {
         protected readonly string Root;
         protected readonly string DataPath;
+        /// <summary>The lines logged in the test, and the errors and exceptions among them (but the off-device Java ones).</summary>
+        protected readonly List<string> Log = new List<string>();
+        protected readonly List<string> Errors = new List<string>();
 
         protected EngineTest()
         {
@@ -16,6 +24,23 @@ namespace Game.Tests
             DataPath = Path.Combine(Root, "Assets");
             Copy(Path.Combine(RepoRoot, "Assets"), DataPath);
             Engine.Reset(DataPath);
+            Application.logMessageReceived += (text, stack, type) =>
+            {
+                Log.Add(text);
+                if (type == LogType.Exception || (type == LogType.Error && !text.Contains("Java"))) Errors.Add(text + stack);
+            };
+        }
+
+        /// <summary>Starts the game as the host does, Main in the start scene, and runs it until Main.lua has run.</summary>
+        protected LuaState StartGame(bool develop = false)
+        {
+            typeof(ExtractView).GetField("_extractEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            typeof(UpdateView).GetField("_updateEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            StartVideo.playEnd = true;
+            AppConst.DevelopMode = develop;
+            new GameObject("Main").AddComponent<Main>();
+            Assert.True(Engine.RunUntil(() => Log.Contains("Main.lua: the game has started"), 10f), string.Join("\n", Log));
+            return LuaManager.GetLuaState();
         }
 
         public static string RepoRoot
@@ -40,6 +65,7 @@ namespace Game.Tests
         public virtual void Dispose()
         {
             Engine.Reset(DataPath);
+            AppConst.DevelopMode = false;
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }

@@ -11,11 +11,9 @@ namespace Game.Tests
     {
         readonly LuaManager luaMgr;
         readonly LuaState lua;
-        readonly List<string> errors = new List<string>();
 
         public LuaBehaviourTests()
         {
-            Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text + stack); };
             luaMgr = AppFacade.Instance.AddManager<LuaManager>("LuaManager");
             luaMgr.OnLoadPreType().MoveNext();
             lua = LuaManager.GetLuaState();
@@ -49,14 +47,14 @@ namespace Game.Tests
             GameObject go = new GameObject("view");
             LuaTable param = lua.DoString<LuaTable>("return {tag = 'p'}", "param");
             LuaTable inst = byTable ? LuaBehaviour.AddLuaComponent(go, lua.GetTable("Tbl"), param) : LuaBehaviour.AddLuaComponent(go, "Cls", param);
-            Assert.True(inst != null, string.Join("\n", errors));
+            Assert.True(inst != null, string.Join("\n", Errors));
             Assert.Equal(byTable ? "Tbl" : "Cls", go.GetComponent<LuaBehaviour>().clsName);
             Engine.Step();
             go.SendMessage("OnApplicationPause", true);
             go.SetActive(false);
             Object.DestroyImmediate(go);
             Assert.Equal("New view p,Awake,OnEnable,Start,OnApplicationPause true,OnDisable,OnDestroy", Calls());
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
         }
 
         [Fact]
@@ -79,7 +77,7 @@ namespace Game.Tests
             Engine.Step();
             Object.DestroyImmediate(go);
             Assert.Equal(string.Empty, Calls());
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
         }
 
         [Fact]
@@ -92,7 +90,7 @@ namespace Game.Tests
             luaMgr.Close();
             Object.DestroyImmediate(go);
             Assert.Null(LuaManager.GetLuaState());
-            Assert.True(errors.Count == 0, string.Join("\n", errors));
+            Assert.True(Errors.Count == 0, string.Join("\n", Errors));
         }
 
         [Fact]

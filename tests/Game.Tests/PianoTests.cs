@@ -19,7 +19,6 @@ namespace Game.Tests
     {
         const string Song = "1234 5671 23";
         const float BaseY = 100;
-        readonly List<string> errors = new List<string>();
         readonly LuaState lua;
         readonly Transform pianoKey, resist, bossBar, roleBar, noteParent, keyParent;
         readonly Animator boss;
@@ -27,19 +26,9 @@ namespace Game.Tests
 
         public PianoTests()
         {
-            typeof(ExtractView).GetField("_extractEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            typeof(UpdateView).GetField("_updateEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            bool started = false;
-            Application.logMessageReceived += (text, stack, type) =>
-            {
-                started |= text == "Main.lua: the game has started";
-                if (type == LogType.Error || type == LogType.Exception) errors.Add(text + stack);
-            };
-            new GameObject("Main").AddComponent<Main>();
-            Assert.True(Engine.RunUntil(() => started, 10f));
-            errors.Clear();
+            lua = StartGame();
+            Errors.Clear();
             PianoEventMessage.IsGameFinish = PianoEventMessage.ScoreFinal = PianoEventMessage.IsVictory = false;
-            lua = LuaManager.GetLuaState();
             lua.DoString("PianoProject.PianoEventMessage.MusicScore = '" + Song + "'", "score");
 
             boss = Node("Background/ShiRenHua_Boss").gameObject.AddComponent<Animator>();
@@ -164,7 +153,7 @@ namespace Game.Tests
             Assert.True(boss03);
             Assert.True(Is(boss, "Boss_BeiGongJi"));
             Assert.Equal(3, roleBar.childCount);
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
         }
 
         [Fact]
@@ -188,7 +177,7 @@ namespace Game.Tests
             Tap("1");
             Assert.Same(key, Keys[0]);
             Assert.Equal(0, noteParent.childCount);
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
         }
 
         [Fact]
@@ -202,7 +191,7 @@ namespace Game.Tests
             Assert.Empty(Keys);
             Assert.True(Engine.RunUntil(() => Keys.Count == 1, 3f));
             Assert.Equal(3, roleBar.childCount);
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
         }
     }
 }

@@ -11,21 +11,11 @@ namespace Game.Tests
     public class SoundTests : EngineTest
     {
         const string PiPei = "Sounds/CaoZuo/PiPei", Hehehe = "Sounds/home_hehehe";
-        readonly List<string> errors = new List<string>();
 
         public SoundTests()
         {
-            typeof(ExtractView).GetField("_extractEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            typeof(UpdateView).GetField("_updateEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            bool started = false;
-            Application.logMessageReceived += (text, stack, type) =>
-            {
-                started |= text == "Main.lua: the game has started";
-                if (type == LogType.Error || type == LogType.Exception) errors.Add(text);
-            };
-            new GameObject("Main").AddComponent<Main>();
-            Assert.True(Engine.RunUntil(() => started, 10f));
-            errors.Clear();
+            StartGame();
+            Errors.Clear();
         }
 
         public override void Dispose()
@@ -100,10 +90,10 @@ namespace Game.Tests
             int id = MySoundManager.PlaySound(Hehehe);
             Assert.Equal(1f, MySoundManager.GetSoundLength(id), 3);
             Assert.Equal(0.5f, MySoundManager.GetSoundLength(PiPei), 3);
-            Assert.Empty(errors);
+            Assert.Empty(Errors);
 
             Assert.Equal(-1f, MySoundManager.GetSoundLength("Sounds/none"));
-            Assert.Contains(errors, e => e.EndsWith("Sounds/none"));
+            Assert.Contains(Errors, e => e.Contains("Sounds/none"));
             Engine.RunFor(1.1f);
             Assert.False(MySoundManager.IsPlaySound(id));
             Assert.Equal(-1f, MySoundManager.GetSoundLength(id));
