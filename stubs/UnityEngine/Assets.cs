@@ -145,22 +145,14 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(() => Load(path, type)); }
-        public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
 
     public class AssetBundleRequest : ResourceRequest
     {
         internal AssetBundleRequest(Func<Object> load) : base(load) { }
-        public Object[] allAssets { get { return asset == null ? new Object[0] : new[] { asset }; } }
     }
 
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        internal AssetBundle m_Bundle;
-        internal AssetBundleCreateRequest(Func<AssetBundle> load) : base(1, null) { Complete = () => m_Bundle = load(); }
-        public AssetBundle assetBundle { get { return m_Bundle; } }
-    }
 
     public class AssetBundle : Object
     {
@@ -192,8 +184,6 @@ namespace UnityEngine
         {
             return Open(binary, "memory:" + Convert.ToBase64String(System.Security.Cryptography.SHA1.HashData(binary)));
         }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return new AssetBundleCreateRequest(() => LoadFromFile(path)); }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return new AssetBundleCreateRequest(() => LoadFromMemory(binary)); }
         static AssetBundle Open(byte[] zip, string key)
         {
             if (s_Loaded.ContainsKey(key))
@@ -223,7 +213,6 @@ namespace UnityEngine
         }
 
         public bool Contains(string assetName) { return Entry(assetName) != null; }
-        public string[] GetAllAssetNames() { return new List<string>(m_Entries.Keys).ToArray(); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
         public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type)
@@ -249,10 +238,6 @@ namespace UnityEngine
             m_Assets.Clear();
             s_Loaded.Remove(m_Key);
             m_Destroyed = true;
-        }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects)
-        {
-            foreach (AssetBundle b in new List<AssetBundle>(s_Loaded.Values)) b.Unload(unloadAllObjects);
         }
     }
 }

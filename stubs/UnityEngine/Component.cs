@@ -31,7 +31,6 @@ namespace UnityEngine
         public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
 
         internal override void DestroyNow() { Engine.DestroyComponent(this); }
     }
@@ -54,8 +53,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; } = true;
-        public static void print(object message) { Debug.Log(message); }
 
         /// <summary>Runs the routine at once up to its first yield, then on the frame loop.</summary>
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -68,23 +65,9 @@ namespace UnityEngine
             }
             return Engine.StartCoroutine(this, routine);
         }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var m = Engine.FindMethod(GetType(), methodName);
-            return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
-        }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.Routine == routine); }
         public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
 
-        public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            if (m_GameObject.activeInHierarchy) Engine.StartInvoke(this, methodName, time, repeatRate);
-        }
-        public void CancelInvoke() { Engine.StopCoroutines(this, c => c.InvokeName != null); }
-        public void CancelInvoke(string methodName) { Engine.StopCoroutines(this, c => c.InvokeName == methodName); }
-        public bool IsInvoking(string methodName) { return Engine.HasCoroutine(this, c => c.InvokeName == methodName); }
     }
 }

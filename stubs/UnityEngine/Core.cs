@@ -15,9 +15,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time; } }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         internal static void Reset() { time = deltaTime = unscaledTime = unscaledDeltaTime = 0f; timeScale = 1f; frameCount = 0; }
         internal static void Advance()
         {
@@ -46,12 +43,10 @@ namespace UnityEngine
         public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void LogAssertion(object message) { Write(LogType.Assert, message); }
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
         public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 
         static readonly object s_Lock = new object();
         static void Write(LogType type, object message, string stack = null)
@@ -65,8 +60,6 @@ namespace UnityEngine
 
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
 
     public static class Application
     {
@@ -78,30 +71,16 @@ namespace UnityEngine
         public static string dataPath { get { return s_DataPath; } }
         public static string streamingAssetsPath { get { return s_DataPath + "/StreamingAssets"; } }
         public static string persistentDataPath { get { return Path.GetFullPath(s_DataPath + "/../PersistentDataPath"); } }
-        public static string temporaryCachePath { get { return Path.GetFullPath(s_DataPath + "/../Temp"); } }
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isMobilePlatform { get { return false; } }
-        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isFocused { get { return true; } }
-        public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static string version { get { return "1.0"; } }
-        public static string unityVersion { get { return "2019.4"; } }
-        public static string identifier { get { return "com.game"; } }
-        public static string productName { get { return "Game"; } }
-        public static string companyName { get { return "Game"; } }
-        public static SystemLanguage systemLanguage { get { return SystemLanguage.ChineseSimplified; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
-        public static ThreadPriority backgroundLoadingPriority { get; set; }
         public static event LogCallback logMessageReceived;
-        public static event LogCallback logMessageReceivedThreaded;
-        public static event LowMemoryCallback lowMemory;
         /// <summary>Set when Quit is called; the host stops its loop.</summary>
         public static bool quitRequested { get; private set; }
         public static void Quit() { quitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback cb) { return false; }
 
         internal static void Reset(string dataPath)
         {
@@ -109,53 +88,35 @@ namespace UnityEngine
             targetFrameRate = -1;
             quitRequested = false;
             logMessageReceived = null;
-            logMessageReceivedThreaded = null;
-            lowMemory = null;
         }
         internal static void RaiseLog(string condition, string stack, LogType type)
         {
             logMessageReceived?.Invoke(condition, stack, type);
-            logMessageReceivedThreaded?.Invoke(condition, stack, type);
         }
     }
 
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
+    public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public static class Screen
     {
         public static int width { get; private set; } = 1920;
         public static int height { get; private set; } = 1080;
-        public static float dpi { get { return 96f; } }
         public static int sleepTimeout { get; set; }
         public static bool fullScreen { get; set; } = true;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; fullScreen = fullscreen; }
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    /// <summary>A finger on the screen.</summary>
+    public struct Touch { }
 
-    public struct Touch
-    {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
-    }
-
-    /// <summary>No device here: touches, mouse and keys are what the host or a test sets.</summary>
+    /// <summary>No device here: the touches are what the host or a test sets.</summary>
     public static class Input
     {
         static readonly List<Touch> s_Touches = new List<Touch>();
-        public static bool multiTouchEnabled { get; set; } = true;
         public static int touchCount { get { return s_Touches.Count; } }
-        public static Touch[] touches { get { return s_Touches.ToArray(); } }
-        public static Touch GetTouch(int index) { return s_Touches[index]; }
         /// <summary>Sets the fingers on the screen until they are set again.</summary>
         public static void SetTouches(params Touch[] touches) { s_Touches.Clear(); s_Touches.AddRange(touches); }
-        public static Vector3 mousePosition { get; set; }
-        internal static void Reset() { s_Touches.Clear(); mousePosition = Vector3.zero; }
+        internal static void Reset() { s_Touches.Clear(); }
     }
 
     /// <summary>Preferences in memory for the run.</summary>
@@ -163,30 +124,21 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, object> s_Prefs = new Dictionary<string, object>();
         public static void SetInt(string key, int value) { s_Prefs[key] = value; }
-        public static void SetFloat(string key, float value) { s_Prefs[key] = value; }
         public static void SetString(string key, string value) { s_Prefs[key] = value; }
         public static int GetInt(string key, int defaultValue = 0) { object v; return s_Prefs.TryGetValue(key, out v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0f) { object v; return s_Prefs.TryGetValue(key, out v) && v is float f ? f : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { object v; return s_Prefs.TryGetValue(key, out v) && v is string s ? s : defaultValue; }
         public static bool HasKey(string key) { return s_Prefs.ContainsKey(key); }
-        public static void DeleteKey(string key) { s_Prefs.Remove(key); }
         public static void DeleteAll() { s_Prefs.Clear(); }
-        public static void Save() { }
     }
 
     public static class SystemInfo
     {
         public static string deviceUniqueIdentifier { get { return Environment.MachineName; } }
-        public static string deviceModel { get { return "PC"; } }
-        public static string deviceName { get { return Environment.MachineName; } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-        public static int systemMemorySize { get { return 4096; } }
     }
 
     public static class Random
     {
         static System.Random s_Random = new System.Random();
-        public static void InitState(int seed) { s_Random = new System.Random(seed); }
         public static float value { get { return (float)s_Random.NextDouble(); } }
         /// <summary>An int in [min, max), or min when max is not above it.</summary>
         public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
@@ -197,15 +149,6 @@ namespace UnityEngine
             {
                 Vector3 v;
                 do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f);
-                return v;
-            }
-        }
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                Vector2 v;
-                do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f);
                 return v;
             }
         }

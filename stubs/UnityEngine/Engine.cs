@@ -239,23 +239,7 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void StartInvoke(MonoBehaviour owner, string methodName, float time, float repeatRate)
-        {
-            Coroutine c = new Coroutine(owner, Invoker(owner, methodName, time, repeatRate)) { InvokeName = methodName };
-            coroutines.Add(c);
-            Advance(c);
-        }
 
-        static IEnumerator Invoker(MonoBehaviour owner, string methodName, float time, float repeatRate)
-        {
-            yield return new WaitForSeconds(time);
-            while (true)
-            {
-                Invoke(owner, methodName, null, false);
-                if (repeatRate < 0) yield break;
-                yield return new WaitForSeconds(repeatRate);
-            }
-        }
 
         static void Advance(Coroutine c)
         {
@@ -282,10 +266,6 @@ namespace UnityEngine
                 if (c.Owner == owner && match(c)) { c.Done = true; coroutines.Remove(c); }
         }
 
-        internal static bool HasCoroutine(MonoBehaviour owner, Predicate<Coroutine> match)
-        {
-            return coroutines.Exists(c => c.Owner == owner && match(c));
-        }
     }
 
     public class YieldInstruction { }
@@ -295,7 +275,6 @@ namespace UnityEngine
         internal readonly MonoBehaviour Owner;
         internal readonly IEnumerator Routine;
         internal bool Done;
-        internal string InvokeName;
         internal Coroutine Waiter;
         object waitingFor;
         int yieldFrame;
@@ -310,7 +289,6 @@ namespace UnityEngine
             waitingFor = what;
             if (what is Coroutine child && !child.Done) child.Waiter = this;
             if (what is WaitForSeconds w) wakeTime = Time.time + w.m_Seconds;
-            if (what is WaitForSecondsRealtime r) wakeTime = Time.time + r.waitTime;
         }
 
         /// <summary>Whether the routine may go on in this phase of the frame (the end of the frame or the coroutine phase).</summary>
@@ -320,8 +298,7 @@ namespace UnityEngine
             if (endOfFrame || yieldFrame >= Time.frameCount) return false;
             switch (waitingFor)
             {
-                case WaitForSeconds _:
-                case WaitForSecondsRealtime _: return Time.time >= wakeTime - 1e-5f;
+                case WaitForSeconds _: return Time.time >= wakeTime - 1e-5f;
                 case CustomYieldInstruction y: return !y.keepWaiting;
                 case AsyncOperation op: return op.isDone;
                 case Coroutine child: return child.Done;
@@ -337,7 +314,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -354,22 +330,9 @@ namespace UnityEngine
         public override bool keepWaiting { get { return !m_Predicate(); } }
     }
 
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return m_Predicate(); } }
-    }
 
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime { get; set; }
-        readonly float m_End;
-        public WaitForSecondsRealtime(float time) { waitTime = time; m_End = Time.time + time; }
-        public override bool keepWaiting { get { return Time.time < m_End; } }
-    }
 
-    /// <summary>An operation that completes on a later frame: Complete runs then, and `completed` is raised.</summary>
+    /// <summary>An operation that completes on a later frame, when Complete runs.</summary>
     public class AsyncOperation : YieldInstruction
     {
         readonly int m_DoneFrame;
@@ -384,16 +347,13 @@ namespace UnityEngine
         }
         public bool isDone { get { return m_Done; } }
         public float progress { get { return m_Done ? 1f : allowSceneActivation ? 0f : 0.9f; } }
-        public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed;
 
         internal bool TryComplete()
         {
             if (Time.frameCount < m_DoneFrame || !allowSceneActivation) return false;
             try { Complete?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
             m_Done = true;
-            completed?.Invoke(this);
             return true;
         }
     }

@@ -18,7 +18,6 @@ namespace UnityEngine.Events
         protected void Add(Delegate d) { m_Listeners.Add(d); }
         protected void Remove(Delegate d) { m_Listeners.Remove(d); }
         public void RemoveAllListeners() { m_Listeners.Clear(); }
-        public int GetPersistentEventCount() { return 0; }
         protected T[] Listeners<T>() where T : Delegate { return m_Listeners.ConvertAll(d => (T)d).ToArray(); }
     }
 

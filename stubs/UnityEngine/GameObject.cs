@@ -35,7 +35,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
         public bool CompareTag(string t) { return tag == t; }
-        public bool isStatic { get; set; }
         public Scene scene { get { return new Scene(m_Scene); } }
         internal bool IsAsset { get { return m_Scene == null; } }
         public bool activeSelf { get { return m_Active; } }
@@ -164,12 +163,6 @@ namespace UnityEngine
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform child in m_Transform.children.ToArray())
-                if (child.gameObject.activeInHierarchy) child.gameObject.BroadcastMessage(methodName, parameter, options);
-        }
 
         /// <summary>Finds an active object by name, or by a path such as "/Root/Child" from the scenes' roots.</summary>
         public static GameObject Find(string name)
@@ -189,13 +182,6 @@ namespace UnityEngine
                 if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in Engine.AllSceneObjects())
-                if (go.tag == tag && go.activeInHierarchy) return go;
-            return null;
-        }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 
         internal override void DestroyNow() { Engine.DestroyGameObject(this); }
 

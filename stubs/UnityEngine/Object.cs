@@ -15,7 +15,6 @@ namespace UnityEngine
 
         public virtual string name { get { return m_Name; } set { m_Name = value; } }
         public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() { return m_InstanceID; }
 
         static bool IsNull(Object o) { return (object)o == null || o.m_Destroyed; }
         public static bool operator ==(Object x, Object y)

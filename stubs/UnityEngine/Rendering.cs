@@ -11,14 +11,11 @@ namespace UnityEngine
     {
         public delegate void CameraCallback(Camera cam);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public Color backgroundColor { get; set; }
         public int cullingMask { get; set; } = -1;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
         public float depth { get; set; }
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public int pixelWidth { get { return Screen.width; } }
         public int pixelHeight { get { return Screen.height; } }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
@@ -81,8 +78,6 @@ namespace UnityEngine
         public RenderMode renderMode { get; set; }
         public Camera worldCamera { get; set; }
         public int sortingOrder { get; set; }
-        public bool overrideSorting { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public float planeDistance { get; set; } = 100f;
     }
 }

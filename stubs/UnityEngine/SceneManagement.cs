@@ -25,9 +25,7 @@ namespace UnityEngine.SceneManagement
         public int handle { get { return m_Data == null ? 0 : m_Data.handle; } }
         public string name { get { return m_Data?.name; } }
         public string path { get { return m_Data == null ? null : "Assets/Scenes/" + m_Data.name + ".unity"; } }
-        public int buildIndex { get { return -1; } }
         public bool isLoaded { get { return m_Data != null && m_Data.isLoaded; } }
-        public int rootCount { get { return m_Data == null ? 0 : m_Data.roots.Count; } }
         public bool IsValid() { return m_Data != null; }
         public GameObject[] GetRootGameObjects() { return m_Data == null ? new GameObject[0] : m_Data.roots.ToArray(); }
         internal SceneData Data { get { return m_Data; } }
@@ -44,14 +42,12 @@ namespace UnityEngine.SceneManagement
         internal static SceneData Active;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-        public static event UnityAction<Scene> sceneUnloaded;
 
         internal static void Reset(string sceneName)
         {
             DontDestroyScene.roots.Clear();
             Loaded.Clear();
             sceneLoaded = null;
-            sceneUnloaded = null;
             Active = new SceneData(sceneName);
             Loaded.Add(Active);
         }
@@ -59,12 +55,6 @@ namespace UnityEngine.SceneManagement
         public static int sceneCount { get { return Loaded.Count; } }
         public static Scene GetSceneAt(int index) { return new Scene(Loaded[index]); }
         public static Scene GetActiveScene() { return new Scene(Active); }
-        public static bool SetActiveScene(Scene scene) { if (!scene.isLoaded) return false; Active = scene.Data; return true; }
-        public static Scene GetSceneByName(string name)
-        {
-            foreach (SceneData s in Loaded) if (s.name == name) return new Scene(s);
-            return default(Scene);
-        }
 
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { Open(sceneName, mode); }
@@ -72,10 +62,6 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
             return new AsyncOperation(1, () => Open(sceneName, mode));
-        }
-        public static AsyncOperation UnloadSceneAsync(string sceneName)
-        {
-            return new AsyncOperation(1, () => { Scene s = GetSceneByName(sceneName); if (s.IsValid()) Unload(s.Data); });
         }
 
         static void Open(string sceneName, LoadSceneMode mode)
@@ -93,7 +79,6 @@ namespace UnityEngine.SceneManagement
             foreach (GameObject root in scene.roots.ToArray()) Object.DestroyImmediate(root);
             scene.isLoaded = false;
             Loaded.Remove(scene);
-            sceneUnloaded?.Invoke(new Scene(scene));
         }
     }
 }

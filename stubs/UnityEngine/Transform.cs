@@ -18,7 +18,6 @@ namespace UnityEngine
         public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
-        public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
         public Vector3 position
         {
             get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
@@ -34,7 +33,6 @@ namespace UnityEngine
         public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 right { get { return rotation * Vector3.right; } }
-        public bool hasChanged { get; set; }
 
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
         public Vector3 InverseTransformPoint(Vector3 p)
@@ -43,7 +41,6 @@ namespace UnityEngine
             return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
         public void Translate(Vector3 translation, Space relativeTo)
         {
@@ -64,17 +61,6 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_Parent) if (t == p) return true; return false; }
-        public int GetSiblingIndex() { return m_Parent == null ? gameObject.m_Scene?.roots.IndexOf(gameObject) ?? 0 : m_Parent.children.IndexOf(this); }
-        public void SetSiblingIndex(int index)
-        {
-            if (m_Parent == null) return;
-            m_Parent.children.Remove(this);
-            m_Parent.children.Insert(Mathf.Clamp(index, 0, m_Parent.children.Count), this);
-        }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.SetParent(null); }
 
         /// <summary>A child by name, or by a path "a/b" below this transform; inactive ones too.</summary>
         public Transform Find(string n)
@@ -90,7 +76,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string n) { return Find(n); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -146,11 +131,6 @@ namespace UnityEngine
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 anchoredPosition
-        {
-            get { return new Vector2(localPosition.x, localPosition.y); }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
         public Rect rect { get { return new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y); } }
         internal override void CopyFrom(Transform t)
         {

@@ -28,7 +28,6 @@ namespace UnityEngine.UI
     {
         [SerializeField] Color m_Color = Color.white;
         public virtual Color color { get { return m_Color; } set { m_Color = value; } }
-        public bool raycastTarget { get; set; } = true;
         public virtual Material material { get; set; }
     }
 
@@ -38,14 +37,12 @@ namespace UnityEngine.UI
     {
         [SerializeField] string m_Text = string.Empty;
         public virtual string text { get { return m_Text; } set { m_Text = value; } }
-        public int fontSize { get; set; } = 14;
     }
 
     public class Image : MaskableGraphic
     {
         [SerializeField] Sprite m_Sprite;
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
-        public float fillAmount { get; set; } = 1f;
     }
 
     public class RawImage : MaskableGraphic
@@ -56,7 +53,6 @@ namespace UnityEngine.UI
 
     public class Selectable : UIBehaviour
     {
-        public bool interactable { get; set; } = true;
     }
 
     public class Button : Selectable
@@ -70,11 +66,8 @@ namespace UnityEngine.UI
     {
         [Serializable] public class SliderEvent : UnityEvent<float> { }
         [SerializeField] float m_MinValue, m_MaxValue = 1f, m_Value;
-        [SerializeField] bool m_WholeNumbers;
         [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-        public float minValue { get { return m_MinValue; } set { m_MinValue = value; } }
         public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; } }
-        public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; } }
         public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
         /// <summary>Clamped to the range; a change raises onValueChanged.</summary>
         public float value
@@ -83,7 +76,6 @@ namespace UnityEngine.UI
             set
             {
                 float v = Mathf.Clamp(value, m_MinValue, m_MaxValue);
-                if (m_WholeNumbers) v = Mathf.RoundToInt(v);
                 if (v == m_Value) return;
                 m_Value = v;
                 m_OnValueChanged.Invoke(v);
@@ -118,7 +110,6 @@ namespace UnityEngine.UI
                 m_OnValueChanged.Invoke(v);
             }
         }
-        public void ClearOptions() { m_Options.Clear(); m_Value = 0; }
         public void AddOptions(List<string> texts) { foreach (string t in texts) m_Options.Add(new OptionData(t)); }
         public void AddOptions(List<OptionData> list) { m_Options.AddRange(list); }
     }

@@ -18,8 +18,6 @@ namespace LuaInterface
         internal static Lua Lua(IntPtr L) { return KeraLua.Lua.FromIntPtr(L); }
 
         public static int lua_gettop(IntPtr L) { return Lua(L).GetTop(); }
-        public static void lua_settop(IntPtr L, int top) { Lua(L).SetTop(top); }
-        public static void lua_pop(IntPtr L, int n) { Lua(L).Pop(n); }
         public static void lua_pushnil(IntPtr L) { Lua(L).PushNil(); }
         public static void lua_pushboolean(IntPtr L, bool value) { Lua(L).PushBoolean(value); }
         public static void lua_pushnumber(IntPtr L, double value) { Lua(L).PushNumber(value); }
@@ -30,10 +28,8 @@ namespace LuaInterface
             else Lua(L).PushBuffer(Encoding.UTF8.GetBytes(value));
         }
         public static int lua_isuserdata(IntPtr L, int idx) { return Lua(L).IsUserData(idx) ? 1 : 0; }
-        public static bool lua_isnil(IntPtr L, int idx) { return Lua(L).Type(idx) <= LuaType.Nil; }
         public static bool lua_isnumber(IntPtr L, int idx) { return Lua(L).Type(idx) == LuaType.Number; }
         public static double lua_tonumber(IntPtr L, int idx) { return Lua(L).ToNumber(idx); }
-        public static bool lua_toboolean(IntPtr L, int idx) { return Lua(L).ToBoolean(idx); }
         /// <summary>The string or number at idx as text (numbers are converted in place), else null.</summary>
         public static string lua_tostring(IntPtr L, int idx)
         {

@@ -11,7 +11,6 @@ namespace LuaInterface
     public class LuaException : Exception
     {
         public LuaException(string message) : base(message) { }
-        public LuaException(string message, Exception inner) : base(message, inner) { }
     }
 
     /// <summary>A registry reference to a Lua value; Dispose frees it.</summary>
@@ -22,9 +21,7 @@ namespace LuaInterface
         public string name;
 
         protected LuaBaseRef(int reference, LuaState state) { this.reference = reference; luaState = state; }
-        public int GetReference() { return reference; }
         public bool IsAlive { get { return reference > 0 && luaState != null && luaState.lua != null; } }
-        public void AddRef() { }
 
         public virtual void Dispose()
         {
@@ -82,12 +79,7 @@ namespace LuaInterface
 
         /// <summary>t[key], through metatables; tables and functions come back as new references.</summary>
         public object this[string key] { get { return Get(key); } set { Set(key, value); } }
-        public object this[int key] { get { return Get(key); } set { Set(key, value); } }
 
-        public int Length
-        {
-            get { Push(luaState.L); int n = luaState.lua.RawLen(-1); luaState.lua.Pop(1); return n; }
-        }
 
         /// <summary>The function at the key, or null when the value is not a function.</summary>
         public LuaFunction GetLuaFunction(string key)
@@ -99,12 +91,6 @@ namespace LuaInterface
             return f;
         }
 
-        public object[] ToArray()
-        {
-            object[] items = new object[Length];
-            for (int i = 0; i < items.Length; i++) items[i] = Get(i + 1);
-            return items;
-        }
     }
 
     public class LuaFunction : LuaBaseRef
@@ -149,12 +135,8 @@ namespace LuaInterface
         public void Call<T1>(T1 a1) { Run(a1); }
         public void Call<T1, T2>(T1 a1, T2 a2) { Run(a1, a2); }
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3) { Run(a1, a2, a3); }
-        public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4) { Run(a1, a2, a3, a4); }
         public object[] LazyCall(params object[] args) { return Run(args); }
-        public R Invoke<R>() { return Result<R>(); }
-        public R Invoke<T1, R>(T1 a1) { return Result<R>(a1); }
         public R Invoke<T1, T2, R>(T1 a1, T2 a2) { return Result<R>(a1, a2); }
-        public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3) { return Result<R>(a1, a2, a3); }
     }
 
     /// <summary>The Lua function (and self table) behind a delegate that DelegateFactory made.</summary>
@@ -190,13 +172,8 @@ namespace LuaInterface
 
     public static class Debugger
     {
-        public static void Log(string msg) { UnityEngine.Debug.Log(msg); }
-        public static void Log(string format, params object[] args) { UnityEngine.Debug.LogFormat(format, args); }
         public static void LogWarning(string msg) { UnityEngine.Debug.LogWarning(msg); }
         public static void LogWarning(string format, params object[] args) { UnityEngine.Debug.LogWarningFormat(format, args); }
-        public static void LogError(string msg) { UnityEngine.Debug.LogError(msg); }
-        public static void LogError(string format, params object[] args) { UnityEngine.Debug.LogErrorFormat(format, args); }
-        public static void LogException(Exception e) { UnityEngine.Debug.LogException(e); }
     }
 
     /// <summary>Finds and reads Lua files: from its search paths ("dir/?.lua"), or from bundles when beZip.</summary>
@@ -240,19 +217,8 @@ namespace LuaInterface
 
         public virtual string GetDebugPath(string fileName) { return fileName; }
 
-        public void Dispose() { instance = null; searchPaths.Clear(); }
     }
 
     /// <summary>The record a Lua debug hook is handed.</summary>
-    public struct Lua_Debug
-    {
-        public int eventcode;
-        public IntPtr name;
-        public IntPtr namewhat;
-        public IntPtr what;
-        public IntPtr source;
-        public int currentline;
-        public int linedefined;
-        public int lastlinedefined;
-    }
+    public struct Lua_Debug { }
 }

@@ -235,13 +235,8 @@ return H
             pinned.Clear();
         }
 
-        public void Close() { Dispose(); }
 
-        public void LuaGC(LuaGCOptions what, int data = 0) { lua.GarbageCollector((KeraLua.LuaGC)what, data); }
         public void Collect() { lua.GarbageCollector(KeraLua.LuaGC.Collect, 0); }
-        public void CheckTop() { if (lua.GetTop() != 0) UnityEngine.Debug.LogWarning("Lua stack top is " + lua.GetTop()); }
-        public int LuaGetTop() { return lua.GetTop(); }
-        public void LuaSetTop(int top) { lua.SetTop(top); }
 
         // ---- running code
 
@@ -257,14 +252,6 @@ return H
 
         /// <summary>Runs a file read through LuaFileUtils (the game's LuaLoader).</summary>
         public void DoFile(string fileName) { DoBuffer(ReadFile(fileName), LuaFileUtils.Instance.GetDebugPath(fileName), 0); }
-        public T DoFile<T>(string fileName)
-        {
-            int top = lua.GetTop();
-            DoBuffer(ReadFile(fileName), LuaFileUtils.Instance.GetDebugPath(fileName), 1);
-            T ret = ToLua.CheckValue<T>(L, -1);
-            lua.SetTop(top);
-            return ret;
-        }
 
         byte[] ReadFile(string fileName)
         {
@@ -279,14 +266,6 @@ return H
             PCall(0, nresults);
         }
 
-        public void Require(string fileName)
-        {
-            int top = lua.GetTop();
-            lua.GetGlobal("require");
-            LuaDLL.lua_pushstring(L, fileName);
-            PCall(1, 1);
-            lua.SetTop(top);
-        }
 
         /// <summary>Pushes the value at a dotted path from the globals ("a.b.c"), nil when a step is missing.</summary>
         bool PushPath(string path)
@@ -556,9 +535,5 @@ return H
             PCall(4, 0);
         }
 
-        public void RegConstant(string name, double value)
-        {
-            PushRef(classRef); LuaDLL.lua_pushstring(L, name); lua.PushNumber(value); lua.RawSet(-3); lua.Pop(1);
-        }
     }
 }

@@ -123,7 +123,6 @@ namespace LuaInterface
         public static LuaTable CheckLuaTable(IntPtr L, int pos) { return (LuaTable)ToType(L, pos, typeof(LuaTable)); }
         public static LuaTable ToLuaTable(IntPtr L, int pos) { return LuaDLL.Lua(L).Type(pos) == LuaType.Table ? new LuaTable(NewRef(L, pos), State(L)) : null; }
         public static Delegate CheckDelegate<T>(IntPtr L, int pos) { return (Delegate)ToType(L, pos, typeof(T)); }
-        public static Delegate CheckDelegate(Type t, IntPtr L, int pos) { return (Delegate)ToType(L, pos, t); }
         public static string[] CheckStringArray(IntPtr L, int pos) { return (string[])ToType(L, pos, typeof(string[])); }
         public static T[] CheckObjectArray<T>(IntPtr L, int pos) { return (T[])ToType(L, pos, typeof(T[])); }
         public static T[] CheckStructArray<T>(IntPtr L, int pos) where T : struct { return (T[])ToType(L, pos, typeof(T[])); }
@@ -256,7 +255,6 @@ namespace LuaInterface
         public static bool CheckType(Type t, IntPtr L, int pos) { return ToLua.Matches(L, pos, t); }
         public static bool CheckTypes<T1>(IntPtr L, int pos) { return TypeTraits<T1>.Check(L, pos); }
         public static bool CheckTypes<T1, T2>(IntPtr L, int pos) { return TypeTraits<T1>.Check(L, pos) && TypeTraits<T2>.Check(L, pos + 1); }
-        public static bool CheckTypes<T1, T2, T3>(IntPtr L, int pos) { return CheckTypes<T1, T2>(L, pos) && TypeTraits<T3>.Check(L, pos + 2); }
         /// <summary>An enum of that type: a userdata holding one.</summary>
         public static bool CheckEnumType(Type t, IntPtr L, int pos)
         {

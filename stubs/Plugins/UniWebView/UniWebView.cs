@@ -13,7 +13,7 @@ public class UniWebView : MonoBehaviour
     public delegate void MessageReceivedDelegate(UniWebView webView, string message);
     public delegate bool ShouldCloseDelegate(UniWebView webView);
     public delegate void KeyCodeReceivedDelegate(UniWebView webView, int keyCode);
-    public delegate void OrientationChangedDelegate(UniWebView webView, ScreenOrientation orientation);
+    public delegate void OrientationChangedDelegate(UniWebView webView, int orientation);
     public delegate void OnWebContentProcessTerminatedDelegate(UniWebView webView);
 
 #pragma warning disable CS0067 // nothing here raises a web page's events
