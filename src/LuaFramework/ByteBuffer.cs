@@ -8,9 +8,5 @@ namespace LuaFramework {
         public ByteBuffer(byte[] data) {
             this.data = data;
         }
-
-        public byte[] ToBytes() {
-            return data;
-        }
     }
 }

@@ -40,7 +40,6 @@ namespace UnityEngine
         public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, message); }
         public static void LogError(object message, Object context) { Write(LogType.Error, message); }
-        public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }

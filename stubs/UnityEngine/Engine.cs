@@ -55,7 +55,7 @@ namespace UnityEngine
             foreach (AsyncOperation op in operations.ToArray())
                 if (op.TryComplete()) operations.Remove(op);
             foreach (MonoBehaviour b in behaviours.ToArray())
-                if (!b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) { b.m_Started = true; Invoke(b, "Start", null, false); }
+                if (!b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) { b.m_Started = true; Invoke(b, "Start", null); }
             Send("Update");
             foreach (Coroutine c in coroutines.ToArray())
                 if (!c.Done && c.Ready(false)) Advance(c);
@@ -93,7 +93,7 @@ namespace UnityEngine
         static void Send(string message)
         {
             foreach (MonoBehaviour b in behaviours.ToArray())
-                if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Invoke(b, message, null, false);
+                if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Invoke(b, message, null);
         }
 
         internal static void Register(Component c)
@@ -115,7 +115,7 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a message on a component; an exception in it is logged, as Unity does.</summary>
-        internal static bool Invoke(Component c, string name, object[] args, bool sendMessage)
+        internal static bool Invoke(Component c, string name, object[] args)
         {
             MethodInfo m = FindMethod(c.GetType(), name);
             if (m == null) return false;
@@ -138,7 +138,7 @@ namespace UnityEngine
             if (active && !c.m_Awoken)
             {
                 c.m_Awoken = true;
-                if (c is MonoBehaviour) Invoke(c, "Awake", null, false);
+                if (c is MonoBehaviour) Invoke(c, "Awake", null);
                 if (c.m_Destroyed) return;
                 active = c.gameObject.activeInHierarchy;
             }
@@ -146,12 +146,12 @@ namespace UnityEngine
             if (enable && !c.m_EnabledState)
             {
                 c.m_EnabledState = true;
-                if (c is MonoBehaviour) Invoke(c, "OnEnable", null, false);
+                if (c is MonoBehaviour) Invoke(c, "OnEnable", null);
             }
             else if (!enable && c.m_EnabledState)
             {
                 c.m_EnabledState = false;
-                if (c is MonoBehaviour) Invoke(c, "OnDisable", null, false);
+                if (c is MonoBehaviour) Invoke(c, "OnDisable", null);
             }
             if (!active && c is MonoBehaviour mb) StopCoroutines(mb, x => true);
         }
@@ -172,8 +172,8 @@ namespace UnityEngine
         {
             if (c.m_Destroyed) return;
             if (c is Transform) { Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead."); return; }
-            if (c.m_EnabledState) { c.m_EnabledState = false; if (c is MonoBehaviour) Invoke(c, "OnDisable", null, false); }
-            if (c.m_Awoken && c is MonoBehaviour) Invoke(c, "OnDestroy", null, false);
+            if (c.m_EnabledState) { c.m_EnabledState = false; if (c is MonoBehaviour) Invoke(c, "OnDisable", null); }
+            if (c.m_Awoken && c is MonoBehaviour) Invoke(c, "OnDestroy", null);
             Forget(c);
             c.gameObject.Components.Remove(c);
         }
@@ -191,12 +191,12 @@ namespace UnityEngine
             Collect(go, all);
             foreach (GameObject g in all)
                 foreach (Component c in g.Components.ToArray())
-                    if (c.m_EnabledState && !c.m_Destroyed) { c.m_EnabledState = false; if (c is MonoBehaviour) Invoke(c, "OnDisable", null, false); }
+                    if (c.m_EnabledState && !c.m_Destroyed) { c.m_EnabledState = false; if (c is MonoBehaviour) Invoke(c, "OnDisable", null); }
             foreach (GameObject g in all)
             {
                 if (g.m_Destroyed) continue;
                 foreach (Component c in g.Components.ToArray())
-                    if (!c.m_Destroyed && c.m_Awoken && c is MonoBehaviour) Invoke(c, "OnDestroy", null, false);
+                    if (!c.m_Destroyed && c.m_Awoken && c is MonoBehaviour) Invoke(c, "OnDestroy", null);
             }
             foreach (GameObject g in all)
             {

@@ -159,7 +159,7 @@ namespace UnityEngine
         {
             bool received = false;
             foreach (Component c in Components.ToArray())
-                if (c is MonoBehaviour && !c.m_Destroyed) received |= Engine.Invoke(c, methodName, value == null ? null : new[] { value }, true);
+                if (c is MonoBehaviour && !c.m_Destroyed) received |= Engine.Invoke(c, methodName, value == null ? null : new[] { value });
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }

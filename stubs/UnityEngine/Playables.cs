@@ -234,7 +234,6 @@ namespace UnityEngine.Playables
 
         public static PlayableGraph Create() { return new PlayableGraph(new GraphData()); }
         public bool IsValid() { return m_Data != null && !m_Data.destroyed; }
-        public bool IsPlaying() { return IsValid() && m_Data.playing; }
         public void SetResolver(IExposedPropertyTable resolver) { Data.resolver = resolver; }
         public IExposedPropertyTable GetResolver() { return Data.resolver; }
 

@@ -121,6 +121,5 @@ public class UniWebView : MonoBehaviour
 public class UniWebViewNativeResultPayload
 {
     public string identifier;
-    public string resultCode;
     public string data;
 }
