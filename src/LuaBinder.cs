@@ -39,6 +39,7 @@ public static class LuaBinder
         L.EndModule();
         L.EndModule();
         L.BeginModule("LuaFramework");
+        LuaFramework_AppConstWrap.Register(L);
         LuaFramework_LuaHelperWrap.Register(L);
         LuaFramework_ResourceManagerWrap.Register(L);
         L.EndModule();

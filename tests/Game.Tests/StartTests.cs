@@ -29,6 +29,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ALaterStartKeepsAFinishedExtractionAndExtractsOneCutShort()
+        {
+            StartGame();
+            string mine = Path.Combine(PersistentPath, "mine.txt");
+            File.WriteAllText(mine, "kept");
+            void Restart()
+            {
+                Engine.Reset(DataPath);
+                Log.Clear();
+                Application.logMessageReceived += (text, stack, type) => Log.Add(text);
+                StartGame();
+            }
+            Restart();
+            Assert.DoesNotContain(Log, line => line.StartsWith("extract:"));
+            Assert.True(File.Exists(mine));
+            Debug.LogError("an error of the second start");
+            string errorLog = Path.Combine(PersistentPath, "MyDebug/ErrorLog", System.DateTime.Now.ToString("yyyy_MM_dd") + ".log");
+            Assert.Contains("an error of the second start", File.ReadAllText(errorLog));
+
+            File.Delete(Path.Combine(PersistentPath, "extract.txt"));
+            Restart();
+            Assert.Contains("extract: extract.txt (5/5)", Log);
+            Assert.False(File.Exists(mine));
+        }
+
+        [Fact]
         public void AViewScriptWithoutMostHooksStillStarts()
         {
             File.WriteAllText(Path.Combine(DataPath, "_Scripts/Lua/Extract/ExtractResource.lua"), @"

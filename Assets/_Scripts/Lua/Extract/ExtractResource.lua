@@ -1,5 +1,7 @@
--- The extraction view's script: it starts copying StreamingAssets to persistent storage, reports
--- each file, and ends the extraction when the last report comes.
+-- The extraction view's script: when persistent storage already holds a finished extraction (the
+-- extract.txt that ExtractView writes last), it ends the extraction at once; else it starts copying
+-- StreamingAssets to persistent storage, reports each file, and ends the extraction when the last
+-- report comes.
 ExtractResource = {}
 
 function ExtractResource:Awake(transform)
@@ -7,7 +9,11 @@ function ExtractResource:Awake(transform)
 end
 
 function ExtractResource:Start()
-    self.view:StartExtract()
+    if MyUtil.FileExists(LuaFramework.AppConst.PersistentDataPath .. "/" .. ExtractView.ExtractFile) then
+        self.view:SetExtractResult(true)
+    else
+        self.view:StartExtract()
+    end
 end
 
 function ExtractResource:OnExtract(file, index, count)
