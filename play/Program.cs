@@ -1,5 +1,5 @@
-// The start, doing Unity's part: it loads the start scene, whose one object is "Main" with the Main
-// component, over the game's Assets folder and runs the frame loop in real time until it is stopped
+// The start, doing Unity's part: it loads the start scene (StartScene.cs: the intro video and "Main"
+// with the Main component) over the game's Assets folder and runs the frame loop in real time until it is stopped
 // (Ctrl+C) or, with --seconds N, for N seconds of game time; then it destroys the scene's objects as
 // Unity does on quit. --develop runs in develop mode (Lua and views read from Assets/).
 //   dotnet run --project play -- [--seconds N] [--develop] [--assets DIR]
@@ -33,7 +33,7 @@ static class Program
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop = true; };
 
         Engine.Reset(assets);
-        new GameObject("Main").AddComponent<Main>();
+        StartScene.Load();
         Stopwatch clock = Stopwatch.StartNew();
         double next = 0;
         while (!stop && !Application.quitRequested && Time.time < seconds - 1e-4f)

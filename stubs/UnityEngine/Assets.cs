@@ -2,7 +2,8 @@
 // Assets/**/Resources/a/b.<ext>; an AssetBundle file is a zip archive whose entries are assets.
 // Kinds: any file loads as a TextAsset; .prefab is JSON {"name", "active", "layer", "tag",
 // "components":[{"type", "fields":{…}}], "children":[…]} and loads as a GameObject template; .mat is
-// JSON {"shader", "textures":{"_MainTex":[width, height]}}, a material with blank textures.
+// JSON {"shader", "textures":{"_MainTex":[width, height]}}, a material with blank textures; .y4m is a
+// video clip; .renderTexture is JSON {"width", "height"}, a blank render texture.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +38,8 @@ namespace UnityEngine
                 case ".prefab": asset = Prefab(name, bytes); break;
                 case ".wav": asset = AudioClip.FromWav(bytes); break;
                 case ".mat": asset = Material.FromJson(bytes); break;
+                case ".y4m": asset = Video.VideoClip.FromY4m(bytes); break;
+                case ".rendertexture": asset = RenderTexture.FromJson(bytes); break;
                 default: asset = new TextAsset(bytes); break;
             }
             asset.name = name;

@@ -63,6 +63,13 @@ namespace UnityEngine
         static readonly List<RenderTexture> s_Free = new List<RenderTexture>();
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
 
+        /// <summary>A render texture file (AssetKinds, .renderTexture): JSON {"width", "height"}, blank.</summary>
+        internal static RenderTexture FromJson(byte[] json)
+        {
+            using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(json))
+                return new RenderTexture(doc.RootElement.GetProperty("width").GetInt32(), doc.RootElement.GetProperty("height").GetInt32(), 0);
+        }
+
         /// <summary>A released temporary texture of that size if there is one, else a new one.</summary>
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite)
         {

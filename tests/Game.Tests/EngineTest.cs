@@ -31,16 +31,24 @@ namespace Game.Tests
             };
         }
 
-        /// <summary>Starts the game as the host does, Main in the start scene, and runs it until Main.lua has run.</summary>
+        /// <summary>Starts the game as the host does, from its start scene, and runs it until Main.lua has run.</summary>
         protected LuaState StartGame(bool develop = false)
         {
             typeof(ExtractView).GetField("_extractEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             typeof(UpdateView).GetField("_updateEnd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            StartVideo.playEnd = true;
             AppConst.DevelopMode = develop;
-            new GameObject("Main").AddComponent<Main>();
+            StartScene.Load();
             Assert.True(Engine.RunUntil(() => Log.Contains("Main.lua: the game has started"), 10f), string.Join("\n", Log));
             return LuaManager.GetLuaState();
+        }
+
+        /// <summary>Quits and starts the game again over the same storage, as a new launch does.</summary>
+        protected void RestartGame()
+        {
+            Engine.Reset(DataPath);
+            Log.Clear();
+            Application.logMessageReceived += (text, stack, type) => Log.Add(text);
+            StartGame();
         }
 
         public static string RepoRoot

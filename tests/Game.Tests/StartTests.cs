@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using LuaFramework;
 using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Video;
 using Xunit;
 
 namespace Game.Tests
@@ -34,14 +37,7 @@ namespace Game.Tests
             StartGame();
             string mine = Path.Combine(PersistentPath, "mine.txt");
             File.WriteAllText(mine, "kept");
-            void Restart()
-            {
-                Engine.Reset(DataPath);
-                Log.Clear();
-                Application.logMessageReceived += (text, stack, type) => Log.Add(text);
-                StartGame();
-            }
-            Restart();
+            RestartGame();
             Assert.DoesNotContain(Log, line => line.StartsWith("extract:"));
             Assert.True(File.Exists(mine));
             Debug.LogError("an error of the second start");
@@ -49,9 +45,32 @@ namespace Game.Tests
             Assert.Contains("an error of the second start", File.ReadAllText(errorLog));
 
             File.Delete(Path.Combine(PersistentPath, "extract.txt"));
-            Restart();
+            RestartGame();
             Assert.Contains("extract: extract.txt (5/5)", Log);
             Assert.False(File.Exists(mine));
+        }
+
+        [Fact]
+        public void TheIntroPlaysItsClipAndTheStartWaitsForItsEnd()
+        {
+            float ended = 0f;
+            Application.logMessageReceived += (text, stack, type) => { if (text == "unity StartVideo complete") ended = Time.time; };
+            StartGame();
+            VideoPlayer player = GameObject.Find("StartVideo").GetComponentInChildren<VideoPlayer>();
+            Assert.Equal(45UL, player.frameCount);
+            Assert.Same(player.targetTexture, player.GetComponent<RawImage>().texture);
+            Assert.True(ended >= 1.5f && Log.IndexOf("unity ExtractView complete") < Log.IndexOf("unity StartVideo complete"), "ended at " + ended);
+
+            // A downloaded bundle of the scene comes first.
+            using (ZipArchive bundle = ZipFile.Open(Path.Combine(PersistentPath, "AssetBundles/resources_scenes_start.ab"), ZipArchiveMode.Create))
+            {
+                string start = Path.Combine(DataPath, "Resources/Scenes/Start");
+                bundle.CreateEntryFromFile(Path.Combine(start, "Video.y4m"), "Assets/Resources/Scenes/Start/Video.y4m");
+                bundle.CreateEntryFromFile(Path.Combine(start, "VideoTexture.renderTexture"), "Assets/Resources/Scenes/Start/VideoTexture.renderTexture");
+            }
+            File.Delete(Path.Combine(DataPath, "Resources/Scenes/Start/Video.y4m"));
+            RestartGame();
+            Assert.Equal(45UL, GameObject.Find("StartVideo").GetComponentInChildren<VideoPlayer>().frameCount);
         }
 
         [Fact]
