@@ -21,6 +21,7 @@ public static class LuaBinder
         MyPhysics2DTriggerWrap.Register(L);
         MyUtilWrap.Register(L);
         TalkingDataScriptWrap.Register(L);
+        UIMyDebugWrap.Register(L);
         UniWebViewWrap.Register(L);
         UpdateViewWrap.Register(L);
         L.BeginModule("MyPhysics2DTrigger");
@@ -41,6 +42,7 @@ public static class LuaBinder
         L.BeginModule("LuaFramework");
         LuaFramework_AppConstWrap.Register(L);
         LuaFramework_LuaHelperWrap.Register(L);
+        LuaFramework_PanelManagerWrap.Register(L);
         LuaFramework_ResourceManagerWrap.Register(L);
         L.EndModule();
         L.BeginModule("PianoProject");

@@ -17,16 +17,18 @@ namespace Game.Tests
         {
             Input.SetTouches(new Touch[touches]);
             Engine.Step();
-            return lua.DoString<long>("return opened or 0", "opened");
+            Assert.True(Errors.Count == 0, string.Join("\n", Errors));
+            Assert.Equal(lua.DoString<long>("return opened", "opened") > 0, GameObject.Find("/UIRoot/UIMyDebug") != null);
+            return lua.DoString<long>("return opened", "opened");
         }
 
         [Fact]
         public void SixTouchesOpenTheDebugPanelOnlyOnChannelCeShiAndOnceUntilAllFingersLift()
         {
-            LuaState lua = StartGame(true);
+            LuaState lua = StartGame();
             MyDebug.Startup();
             Assert.Single(Object.FindObjectsOfType<MyDebug>());
-            lua.DoString("UIMyDebug = { Open = function() opened = (opened or 0) + 1 end }", "debug");
+            lua.DoString("opened = 0 local open = UIMyDebug.Open function UIMyDebug.Open() opened = opened + 1 open() end", "count");
             Assert.Equal(0, Opened(lua, 6));
             Config.SetConfig(Config.ChannelId, "CeShi");
             Assert.Equal(0, Opened(lua, 5));
@@ -36,6 +38,7 @@ namespace Game.Tests
             Assert.Equal(1, Opened(lua, 7));
             Assert.Equal(1, Opened(lua, 0));
             Assert.Equal(2, Opened(lua, 6));
+            Assert.Single(Object.FindObjectsOfType<UIMyDebug>());
         }
 
         static void Click(UIMyDebug panel, string path)
@@ -44,11 +47,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheDebugPanelsButtonsCallTheirLuaFunctionsClearPlayerPrefsCloseAndGoToTheChosenScene()
+        public void TheDebugPanelsButtonsCallTheirLuaFunctionsClearPlayerPrefsCloseAndGoToTheChosenSceneClosingEveryPanel()
         {
             LuaState lua = StartGame(true);
             lua.DoString(@"calls = ''
-                UI = { CloseAll = function() calls = calls .. 'closeAll,' end }
                 MyUtilEx = { AddAllMinGame = function() calls = calls .. 'min,' end, AddAllMaxGame = function() calls = calls .. 'max,' end }", "debug");
             PlayerPrefs.SetInt("level", 3);
             UIMyDebug.OpenUI();
@@ -65,10 +67,13 @@ namespace Game.Tests
             UIMyDebug.OpenUI();
             Engine.Step();
             panel = Object.FindObjectOfType<UIMyDebug>();
+            Transform root = LuaHelper.GetPanelManager().Parent;
+            new GameObject("OtherPanel").transform.SetParent(root);
             panel.transform.Find("Panel/LeftPanel/ScenePanel/Dropdown").GetComponent<Dropdown>().value = 2;
             Click(panel, "LeftPanel/ScenePanel/GotoBtn");
+            Assert.Equal(0, root.childCount);
             Assert.True(Engine.RunUntil(() => SceneManager.GetActiveScene().name == "SiWeiWorld", 2f));
-            Assert.Equal("min,max,closeAll,", lua.DoString<string>("return calls", "calls"));
+            Assert.Equal("min,max,", lua.DoString<string>("return calls", "calls"));
         }
 
         [Fact]
