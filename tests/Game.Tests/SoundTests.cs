@@ -31,7 +31,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MusicByPathPlaysPausesWithTheSwitchAndResumesAndSoundsOffRefusePlay()
+        public void MusicByPathPlaysOneAtATimePausesWithTheSwitchAndResumesAndSoundsOffRefusePlay()
         {
             SoundTest buttons = new GameObject("SoundTest").AddComponent<SoundTest>();
             buttons.PlayMusic();
@@ -43,6 +43,14 @@ namespace Game.Tests
             Assert.Single(Playing("livingroommusic"));
             buttons.StopMusic();
             Assert.Empty(Playing("livingroommusic"));
+
+            MySoundManager.PlayMusic("Sounds/livingroommusic", true);
+            Engine.RunFor(0.2f);
+            MySoundManager.PlayMusic(Hehehe, true);
+            Engine.RunFor(0.2f);
+            Assert.Equal(new[] { 0, 1 }, new[] { Playing("livingroommusic").Length, Playing("home_hehehe").Length });
+            MySoundManager.StopMusic();
+            Assert.Empty(Playing("home_hehehe"));
 
             MySoundManager.soundSwitch = false;
             Assert.Equal(-1, MySoundManager.PlaySound(PiPei));

@@ -1,8 +1,9 @@
-// Stand-in of EazyTools' SoundManager (an audio plug-in, not rebuilt here): it keeps the music and
-// sounds it plays by id, each on its own AudioSource of one "SoundManager" object that outlives scene
-// loads; sets their volumes from the global, music and sounds volumes each frame; stops what is not
-// persistent when a scene loads; and drops an audio once its source has stopped (its clip's length
-// has passed, or it was stopped), telling handleDestroySound the id of a sound that went.
+// Stand-in of EazyTools' SoundManager (an audio plug-in, not rebuilt here): it keeps the music (one
+// at a time) and sounds it plays by id, each on its own AudioSource of one "SoundManager" object that
+// outlives scene loads; sets their volumes from the global, music and sounds volumes each frame;
+// stops what is not persistent when a scene loads; and drops an audio once its source has stopped
+// (its clip's length has passed, or it was stopped), telling handleDestroySound the id of a sound
+// that went.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -23,8 +24,10 @@ namespace EazyTools.SoundManager
         /// <summary>Called with the id of a sound that has ended or was stopped, once it is dropped.</summary>
         public static Action<int> handleDestroySound;
 
+        /// <summary>One music at a time: the music already playing stops.</summary>
         public static int PlayMusic(AudioClip clip, float volume, bool loop, bool persist)
         {
+            foreach (Audio music in musicAudio.Values) music.Stop();
             return Play(musicAudio, clip, volume, loop, persist);
         }
 

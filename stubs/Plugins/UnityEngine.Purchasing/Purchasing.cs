@@ -76,7 +76,7 @@ namespace UnityEngine.Purchasing
         }
 
         /// <summary>Test only: the store reports a paid purchase of an initialized product, as a real payment would.</summary>
-        public static PurchaseProcessingResult TestOnlyPay(string productId)
+        internal static PurchaseProcessingResult TestOnlyPay(string productId)
         {
             return s_Store.listener.ProcessPurchase(new PurchaseEventArgs(s_Store.Find(productId)));
         }
