@@ -18,8 +18,9 @@ namespace Game.Tests
             Input.SetTouches(new Touch[touches]);
             Engine.Step();
             Assert.True(Errors.Count == 0, string.Join("\n", Errors));
-            Assert.Equal(lua.DoString<long>("return opened", "opened") > 0, GameObject.Find("/UIRoot/UIMyDebug") != null);
-            return lua.DoString<long>("return opened", "opened");
+            long opened = lua.DoString<long>("return opened", "opened");
+            Assert.Equal(opened > 0, GameObject.Find("/UIRoot/UIMyDebug") != null);
+            return opened;
         }
 
         [Fact]
