@@ -1,7 +1,8 @@
 // The start, doing Unity's part: it loads the start scene (StartScene.cs: the intro video and "Main"
 // with the Main component) over the game's Assets folder and runs the frame loop in real time until
 // it is stopped (Ctrl+C) or, with --seconds N, for N seconds of game time; then it destroys the
-// scene's objects as Unity does on quit. --develop runs in develop mode (Lua and views read from Assets/).
+// scene's objects as Unity does on quit. --develop runs in develop mode (Lua and views read from
+// Assets/).
 //   dotnet run --project play -- [--seconds N] [--develop] [--assets DIR]
 using System;
 using System.Diagnostics;
