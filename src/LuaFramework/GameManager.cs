@@ -68,7 +68,7 @@ namespace LuaFramework {
             LuaManager.CallFunction("GameOverFun");
             // Children are destroyed immediately while Lua is still open, so their Lua OnDestroy
             // hooks still run.
-            for (int i = 0; i < transform.childCount; i++)
+            for (int i = transform.childCount - 1; i >= 0; i--)
             {
                 DestroyImmediate(transform.GetChild(i).gameObject);
             }

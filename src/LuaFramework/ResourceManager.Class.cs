@@ -505,9 +505,10 @@ namespace LuaFramework
                 BundleRefInfo depInfo = null;
                 if (ab2abRef.TryGetValue(depName, out depInfo))
                 {
-                    // An already loaded dependency is counted directly. A missing one is loaded,
-                    // which gives it its initial count of 1.
-                    depInfo.AddRef(1);
+                    // An already loaded dependency is counted with its own dependencies, as the
+                    // release counts them down. A missing one is loaded, which gives it and its
+                    // dependencies their count of 1.
+                    _AddRef(depInfo, 1);
                 }
                 else
                 {
@@ -646,15 +647,27 @@ namespace LuaFramework
                 BundleRefInfo depInfo = null;
                 if (ab2abRef.TryGetValue(depName, out depInfo))
                 {
-                    depInfo.AddRef(1);
+                    _AddRef(depInfo, 1);
                 }
                 else
                 {
-                    // A dependency with its own pending request is left to that request, which
-                    // avoids a second AddBundleRefInfo for the same path.
+                    // A dependency with its own pending request is loaded by that request, which
+                    // avoids a second AddBundleRefInfo for the same path; this waits for it and
+                    // counts it.
                     if (!loadRequests.ContainsKey(depName))
                     {
                         yield return resMgr.StartCoroutine(OnLoadAssetBundle(depName));
+                    }
+                    else
+                    {
+                        while (!ab2abRef.TryGetValue(depName, out depInfo) && loadRequests.ContainsKey(depName))
+                        {
+                            yield return null;
+                        }
+                        if (depInfo != null)
+                        {
+                            _AddRef(depInfo, 1);
+                        }
                     }
                 }
             }

@@ -172,8 +172,6 @@ namespace LuaFramework
 
         public UnityEngine.Object[] LoadAssetSync(string[] assetPaths, Type[] assetTypes)
         {
-            RemoveExtension(ref assetPaths);
-
             UnityEngine.Object[] retArr = null;
  
             Action<UnityEngine.Object[]> onLoadAssetBundle = (UnityEngine.Object[] uobjArr) => {

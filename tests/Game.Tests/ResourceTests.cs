@@ -202,6 +202,35 @@ namespace Game.Tests
             Assert.Equal(new[] { "dep_z.ab", "dep_y.ab", "resources_x.ab" }, failed);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ABundleLoadedOverALoadedDependencyCountsItsDependenciesTooSyncOrWhileTheirOwnRequestIsPending(bool async)
+        {
+            Bundle("resources_d.ab", "", new[] { "dep_c.ab" }, "Assets/Resources/d/one.txt", "one");
+            Bundle("dep_c.ab", "", new string[0], "c.txt", "c");
+            Bundle("resources_e.ab", "", new[] { "resources_d.ab" }, "Assets/Resources/e/one.txt", "e");
+            Init();
+            Engine.Step();
+            if (async)
+            {
+                int answered = 0;
+                res.LoadAssetAsync(new[] { "d/one" }, new Type[1], objs => answered++);
+                res.LoadAssetAsync(new[] { "e/one" }, new Type[1], objs => answered++);
+                Assert.True(Engine.RunUntil(() => answered == 2, 1f));
+            }
+            else
+            {
+                Assert.Equal("one", Text("d/one"));
+                Assert.Equal("e", Text("e/one"));
+            }
+            // Past OverTime, a bundle held again keeps its dependency through a GC.
+            Engine.RunFor(2.5f);
+            bool kept = false;
+            res.LoadAssetSync(new[] { "d/one" }, new Type[1], objs => { res.GcBundle(); kept = Held(async ? "resources_d.ab" : "dep_c.ab"); });
+            Assert.True(kept);
+        }
+
         [Fact]
         public void AnEncryptedBundleIsDecryptedAndLoadedFromMemory()
         {

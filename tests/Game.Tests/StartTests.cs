@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Reflection;
 using LuaFramework;
+using LuaInterface;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Video;
@@ -18,15 +19,24 @@ namespace Game.Tests
         [InlineData(true)]
         public void TheStartExtractsUpdatesRunsMainLuaAndEndsOnDestroy(bool develop)
         {
-            StartGame(develop);
+            LuaState lua = StartGame(develop);
             Assert.True(File.Exists(Path.Combine(PersistentPath, "extract.txt")));
             Assert.True(File.Exists(Path.Combine(PersistentPath, "AssetBundles/resources_lua.ab")));
             Assert.Contains("extract: extract.txt (5/5)", Log);
             Assert.Contains("update: resources are current", Log);
             Assert.Empty(Errors);
 
+            // Every child of the GameManager goes while Lua is still open.
+            lua.DoString("Child = { New = function() return { OnDestroy = function() print('child gone') end } end }", "child");
+            for (int i = 0; i < 2; i++)
+            {
+                GameObject child = new GameObject("child");
+                child.transform.SetParent(GameObject.Find("GameManager").transform);
+                LuaBehaviour.AddLuaComponent(child, "Child");
+            }
             Object.Destroy(GameObject.Find("GameManager"));
             Engine.Step();
+            Assert.Equal(2, Log.FindAll(line => line == "child gone").Count);
             Assert.Contains("Main.lua: game over", Log);
             Assert.Null(LuaManager.GetLuaState());
         }
