@@ -21,7 +21,7 @@ public static class Config
     {
         object value;
         if (configDict.TryGetValue(key, out value))
-            return (int)value;
+            return System.Convert.ToInt32(value);
 
         return def;
     }

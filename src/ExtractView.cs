@@ -154,6 +154,11 @@ public class ExtractView : View
             luaOnExtract.Dispose();
             luaOnExtract = null;
         }
+        if (luaClsInst != null)
+        {
+            luaClsInst.Dispose();
+            luaClsInst = null;
+        }
     }
 
     public void StartExtract()
@@ -189,6 +194,7 @@ public class ExtractView : View
             {
                 fileText = www.text;
             }
+            www.Dispose();
         }
         else
         {
@@ -226,6 +232,7 @@ public class ExtractView : View
                 {
                     File.WriteAllBytes(detPath, www.bytes);
                 }
+                www.Dispose();
             }
             else
             {

@@ -88,6 +88,11 @@ public static class MyHttpClient
                 {
                     errMsg = "my unknown error";
                 }
+                // The upload's progress came before the response, so the failure is reported here.
+                if (hander != null)
+                {
+                    hander(errMsg, 0);
+                }
             }
         }, (UploadStatusMessage upMsg) =>
         {
@@ -153,8 +158,19 @@ public static class MyHttpClient
                 if (errMsg.Length == 0 && (int)resp.StatusCode == 500 && resp.Data != null )
                 {
                     retString = System.Text.Encoding.UTF8.GetString(resp.Data);
-                    MyError myError = JsonMapper.ToObject<MyError>(retString);
-                    errMsg = myError.error;
+                    MyError myError = null;
+                    try
+                    {
+                        myError = JsonMapper.ToObject<MyError>(retString);
+                    }
+                    catch (JsonException)
+                    {
+                        // A body that is no JSON, such as an HTML error page, leaves errMsg to the checks below.
+                    }
+                    if (myError != null)
+                    {
+                        errMsg = myError.error;
+                    }
                 }
                 if (errMsg.Length == 0 && resp.Exception != null)
                 {
@@ -204,8 +220,19 @@ public static class MyHttpClient
                 if (errMsg.Length == 0 && (int)resp.StatusCode == 500 && resp.Data != null)
                 {
                     retString = System.Text.Encoding.UTF8.GetString(resp.Data);
-                    MyError myError = JsonMapper.ToObject<MyError>(retString);
-                    errMsg = myError.error;
+                    MyError myError = null;
+                    try
+                    {
+                        myError = JsonMapper.ToObject<MyError>(retString);
+                    }
+                    catch (JsonException)
+                    {
+                        // A body that is no JSON, such as an HTML error page, leaves errMsg to the checks below.
+                    }
+                    if (myError != null)
+                    {
+                        errMsg = myError.error;
+                    }
                 }
                 if (errMsg.Length == 0 && resp.Exception != null)
                 {

@@ -325,6 +325,10 @@ public static class MySoundManager
 
     public static void  PlaySoundOnce(string clipPath, bool force, bool loop)
     {
+        if (!bSoundSwitch)
+        {
+            return;
+        }
         if (SoundManager.handleDestroySound == null)
         {
             SoundManager.handleDestroySound = DestroySoundHandle;

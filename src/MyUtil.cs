@@ -8,6 +8,7 @@ using UnityEngine.SceneManagement;
 public static class MyUtil
 {
     private static Scene dontDestroyScene;
+    private static Material defaultMaterial;
 
     // 获取gameobject的完整名字
     public static string GetNodePath(Transform tran)
@@ -50,7 +51,10 @@ public static class MyUtil
         {
             Transform topTran = FindTopTransform(names[0]);
             string relativePath = path.Substring(names[0].Length + 1);
-            tran = topTran.Find(relativePath);
+            if (topTran != null)
+            {
+                tran = topTran.Find(relativePath);
+            }
         }
         return tran;
     }
@@ -154,9 +158,12 @@ public static class MyUtil
     {
         if (obj.GetComponent<SpriteRenderer>())
         {
-            // Creates a new Sprites/Default material on every call.
-            var material = new Material(Shader.Find("Sprites/Default"));
-            obj.GetComponent<SpriteRenderer>().material = material;
+            // One Sprites/Default material, made on the first call, serves every sprite.
+            if (!defaultMaterial)
+            {
+                defaultMaterial = new Material(Shader.Find("Sprites/Default"));
+            }
+            obj.GetComponent<SpriteRenderer>().material = defaultMaterial;
         }
     }
 
@@ -180,8 +187,8 @@ public static class MyUtil
             {
                 // Try to recursive call this method
                 var directory = new DirectoryInfo(fileSystemEntry);
-                // Recursing first also clears read-only attributes on the files below.
-                if (directory.GetFiles().Length != 0)
+                // Recursing first also clears read-only attributes on the files below, however deep.
+                if (directory.GetFileSystemInfos().Length != 0)
                     ClearFolder(directory.FullName);
                 Directory.Delete(fileSystemEntry, true);
             }

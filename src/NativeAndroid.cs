@@ -14,6 +14,9 @@ static class NativeAndroid {
 	/* 返回为异步回调 SetCbFun 
 	 */
 	delegate void CallBackFunction (IntPtr nodeName, IntPtr funName, IntPtr jsStr);
+	// Held for the process, as the native library keeps calling it.
+	static CallBackFunction cbFun = CbFunAsyn;
+	[AOT.MonoPInvokeCallback(typeof(CallBackFunction))]
 	static void CbFunAsyn (IntPtr nodePath, IntPtr funName, IntPtr jsStr) {
 		string nodePathStr = Marshal.PtrToStringAnsi (nodePath);
 		string funNameStr = Marshal.PtrToStringAnsi (funName);
@@ -24,7 +27,9 @@ static class NativeAndroid {
 			MyNativeEvent.SendMessage (buf);
 		} else {
 			Transform nodeTransform = MyUtil.FindTransform (nodePathStr);
-			nodeTransform.SendMessage (funNameStr, buf);
+			if (nodeTransform != null) {
+				nodeTransform.SendMessage (funNameStr, buf);
+			}
 		}
 	}
 	[DllImport("tolua", CallingConvention = CallingConvention.Cdecl)]
@@ -43,6 +48,11 @@ static class NativeAndroid {
 		}
 		// If the class could not be loaded, the caller gets "{}".
 		if (eventClass != null) {
+			// The async callback is registered with the native library once, before the first call.
+			if (!init) {
+				SetCbFun (cbFun);
+				init = true;
+			}
 			retrnVal = eventClass.CallStatic<string>("SendEventToNative", eventId, eventData);
 		}
 		return retrnVal;

@@ -25,7 +25,9 @@ static class NativeIos {
 			MyNativeEvent.SendMessage (jsStr);
 		} else {
 			Transform nodeTransform = MyUtil.FindTransform (nodePath);
-			nodeTransform.SendMessage (funName, jsStr);
+			if (nodeTransform != null) {
+				nodeTransform.SendMessage (funName, jsStr);
+			}
 		}
 	}
 

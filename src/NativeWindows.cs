@@ -13,6 +13,8 @@ static class NativeWindows {
 	/* 返回为异步回调 SetCbFun 
 	 */
 	delegate void CallBackFunction (IntPtr nodeName, IntPtr funName, IntPtr jsStr);
+	// Held for the process, as the native library keeps calling it.
+	static CallBackFunction cbFun = CbFunAsyn;
 	static void CbFunAsyn (IntPtr nodePath, IntPtr funName, IntPtr jsStr) {
 		string nodePathStr = Marshal.PtrToStringAnsi (nodePath);
 		string funNameStr = Marshal.PtrToStringAnsi (funName);
@@ -23,7 +25,9 @@ static class NativeWindows {
 			MyNativeEvent.SendMessage (buf);
 		} else {
 			Transform nodeTransform = MyUtil.FindTransform (nodePathStr);
-			nodeTransform.SendMessage (funNameStr, buf);
+			if (nodeTransform != null) {
+				nodeTransform.SendMessage (funNameStr, buf);
+			}
 		}
 	}
 	[DllImport("MyNative", CallingConvention = CallingConvention.Cdecl)]
@@ -42,7 +46,7 @@ static class NativeWindows {
 		// The async callback is registered with the native library once, before the first
 		// synchronous call.
 		if (!init) {
-			SetCbFun (CbFunAsyn);
+			SetCbFun (cbFun);
 			init = true;
 		}
 		IntPtr jsStr = SendEventToNative (eventId, eventData);

@@ -74,6 +74,7 @@ public class ServerControl : MonoBehaviour
 			m_ServerInfo = new ServerInfo(dataString);
 			dataString = string.Empty;
         }
+        wwwPost.Dispose();
     }
 
     void RequestServer(UrlInfo urlInfo)

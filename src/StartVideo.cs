@@ -70,8 +70,9 @@ public class StartVideo : MonoBehaviour
 
     void Update()
     {
-        // Once reached, playEnd stays true; only Awake sets it back to false.
-        if ((ulong)videoPlayer.frame >= videoPlayer.frameCount)
+        // Once reached, playEnd stays true; only Awake sets it back to false. The frame is -1
+        // until the player has prepared, so it is compared signed.
+        if (videoPlayer.frame >= (long)videoPlayer.frameCount)
         {
             playEnd = true;
         }

@@ -62,6 +62,7 @@ public class Touch3DAction : Action
             _eventTrigger = null;
             _collider.enabled = false;
             _collider = null;
+            _status = TaskStatus.Running;
         }
     }
 

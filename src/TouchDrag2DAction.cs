@@ -137,7 +137,9 @@ public class TouchDrag2DAction : Action
             _physicsTrigger.enabled = false;
             _physicsTrigger = null;
 
+            _eventTrigger.RemoveListener(UnityEngine.EventSystems.EventTriggerType.BeginDrag);
             _eventTrigger.RemoveListener(UnityEngine.EventSystems.EventTriggerType.Drag);
+            _eventTrigger.RemoveListener(UnityEngine.EventSystems.EventTriggerType.EndDrag);
             _eventTrigger.enabled = false;
             _eventTrigger = null;
 

@@ -142,6 +142,11 @@ public class UpdateView : View
             luaOnUpdateMessage.Dispose();
             luaOnUpdateMessage = null;
         }
+        if (luaClsInst != null)
+        {
+            luaClsInst.Dispose();
+            luaClsInst = null;
+        }
     }
 
     public void UpdateEnd()

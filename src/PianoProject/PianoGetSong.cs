@@ -103,17 +103,15 @@ namespace PianoProject
                     mLoadObj.name = mSingName;
                     mLoadObj.transform.SetParent(PianoMessagement.pianoMessagement.mKyeParent);
                     pianoMessagement.mKeyList.Add(mLoadObj.transform);
+                }
 
-                    // End detection is only in this branch, so a score whose last character is a
-                    // space or '0', or that has a single note, never sets ScoreFinal.
-                    if (mSongString.Length - 1 == i)
-                    {
-                        PianoEventMessage.ScoreFinal = true;
-                        // The end marker is a character, so an earlier key with the same name that
-                        // is still waiting when ScoreFinal is set also ends the game.
-                        PianoEventMessage.ScoreEndChar = mSongString[mSongString.Length - 1].ToString();
-                        Debug.Log("结束" + PianoKeyTranslate.pianoKeyTranslate.mEndChar);
-                    }
+                // The last note ends the score: what follows it can only be spaces and '0', which
+                // spawn no key.
+                if (mSongString.TrimEnd(' ', '0').Length - 1 == i)
+                {
+                    PianoEventMessage.ScoreFinal = true;
+                    PianoEventMessage.ScoreEndChar = mSingName;
+                    Debug.Log("结束" + PianoEventMessage.ScoreEndChar);
                 }
             }
         }

@@ -151,7 +151,9 @@ namespace PianoProject
                     PianoKeyTranslateMgr.pianoKeyTranslateMgr.StartKeyDrop();
 
                     //如果到了乐谱的结束
-                    if (PianoEventMessage.ScoreFinal && firstKey.name == PianoEventMessage.ScoreEndChar)
+                    // Every key has spawned once ScoreFinal is set, so the last key is the only one
+                    // left; an earlier key of the same name is not the end.
+                    if (PianoEventMessage.ScoreFinal && firstKey.name == PianoEventMessage.ScoreEndChar && this.mKeyList.Count == 1)
                     {
                         mIsStartSong = false;
 

@@ -1,5 +1,6 @@
 // Stand-in of the Unity engine (no Unity here): video. A clip is a .y4m file; nothing is shown; a
-// playing VideoPlayer's frame advances with time at its clip's frame rate.
+// VideoPlayer prepares its clip for PrepareTime after Play, and its frame is -1 (no frame yet) until
+// then, when stopped or without a clip; then it advances with time at the clip's frame rate.
 namespace UnityEngine.Video
 {
     public sealed class VideoClip : Object
@@ -29,14 +30,14 @@ namespace UnityEngine.Video
 
     public sealed class VideoPlayer : Behaviour
     {
+        const float PrepareTime = 0.1f;
         float m_Start = -1f;
         public VideoClip clip { get; set; }
         public RenderTexture targetTexture { get; set; }
-        public bool isPlaying { get { return m_Start >= 0 && (ulong)frame < frameCount; } }
         public ulong frameCount { get { return clip == null ? 0 : clip.frameCount; } }
-        public long frame { get { return m_Start < 0 || clip == null ? 0 : System.Math.Min((long)((Time.time - m_Start) * clip.frameRate), (long)clip.frameCount); } }
+        public long frame { get { return m_Start < 0 || clip == null || Time.time < m_Start ? -1 : System.Math.Min((long)((Time.time - m_Start) * clip.frameRate), (long)clip.frameCount); } }
         public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { }
-        public void Play() { if (m_Start < 0) m_Start = Time.time; }
+        public void Play() { if (m_Start < 0) m_Start = Time.time + PrepareTime; }
         public void Stop() { m_Start = -1f; }
     }
 }

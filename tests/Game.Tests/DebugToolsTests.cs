@@ -98,8 +98,9 @@ namespace Game.Tests
                 return MyUtil.GetNodePath(MyUtil.FindTransform('/UI/Panel/Button')) .. ',' ..
                     MyUtil.GetNodePath(MyUtil.FindTransform('GameManager')) .. ',' ..
                     MyUtil.GetNodePath(MyUtil.FindTransform('MyDebug')) .. ',' ..
-                    tostring(MyUtil.FindTransform('Nothing'))", "find");
-            Assert.Equal("/UI/Panel/Button,/GameManager,/MyDebug,nil", found);
+                    tostring(MyUtil.FindTransform('Nothing')) .. ',' ..
+                    tostring(MyUtil.FindTransform('/Nothing/Panel'))", "find");
+            Assert.Equal("/UI/Panel/Button,/GameManager,/MyDebug,nil,nil", found);
         }
 
         [Fact]

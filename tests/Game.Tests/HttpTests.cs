@@ -82,15 +82,22 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnErrorStatusGivesTheBodysErrorFieldElseTheReason()
+        public void AnErrorStatusGivesTheBodysErrorFieldElseTheReasonAndAFailedUploadIsReported()
         {
-            reply = c => Send(c, 500, c.Request.Url.AbsolutePath == "/field" ? "{\"error\":\"no such user\"}" : "{}");
+            var bodies = new Dictionary<string, string> { { "/field", "{\"error\":\"no such user\"}" }, { "/none", "{}" }, { "/page", "<html>oops</html>" }, { "/empty", "" }, { "/up", "" } };
+            reply = c => Send(c, 500, bodies[c.Request.Url.AbsolutePath]);
             var got = new List<string>();
             MyHttpClient.Get(url + "field", (err, text) => got.Add(err + "|" + text));
             MyHttpClient.Post(url + "none", new StringContent("x"), 5000, (err, text) => got.Add(err + "|" + text));
-            Assert.True(Wait(() => got.Count == 2));
+            MyHttpClient.Get(url + "page", (err, text) => got.Add(err + "|" + text));
+            MyHttpClient.Post(url + "empty", new StringContent("x"), (err, text) => got.Add(err + "|" + text));
+            MyHttpClient.UploadFile(url + "up", new MultipartFormDataContent(), (err, p) => { if (err != "") got.Add(err + "|" + p); });
+            Assert.True(Wait(() => got.Count == 5));
             Assert.Contains("no such user|{\"error\":\"no such user\"}", got);
             Assert.Contains("Internal Server Error|{}", got);
+            Assert.Contains("Internal Server Error|<html>oops</html>", got);
+            Assert.Contains("Internal Server Error|", got);
+            Assert.Contains("Internal Server Error|0", got);
         }
 
         [Fact]

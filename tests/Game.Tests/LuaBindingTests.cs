@@ -46,7 +46,7 @@ namespace Game.Tests
             Assert.Equal("false", parts[0]);
             Assert.Contains("takes '1' arguments", parts[1]);
             Assert.Equal("false", parts[2]);
-            Assert.Contains("InvalidCastException", parts[3]);
+            Assert.Contains("FormatException", parts[3]);
             Assert.Contains("invalid arguments to method: Config.GetConfig", parts[4]);
             Assert.Equal(3L, lua.DoString<long>("return 1 + 2", "after"));
             Assert.Throws<LuaException>(() => lua.DoString("Config.SetConfig()", "uncaught"));

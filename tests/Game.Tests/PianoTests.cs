@@ -156,6 +156,20 @@ namespace Game.Tests
             Assert.Empty(Errors);
         }
 
+        [Theory]
+        [InlineData("1")]
+        [InlineData("11 0")]
+        public void OnlyTheLastNoteWinsWhenTheScoreHasOneNoteOrEndsInAGap(string score)
+        {
+            PianoEventMessage.MusicScore = score;
+            for (int left = score.Replace(" ", "").Replace("0", "").Length; left > 0; left--)
+            {
+                Tap(KeyAtBase(() => false).name);
+                Assert.Equal(left == 1, Engine.RunUntil(() => Lua("IsVictory"), 1f));
+            }
+            Assert.Empty(Errors);
+        }
+
         [Fact]
         public void AWrongTapCostsOneRoleHealthChildAndLosingTheLastEndsTheGameLost()
         {

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
@@ -63,6 +64,19 @@ namespace Game.Tests
             MyNativeEvent.Init(call);
             MyNativeEvent.SendMessage("{\"ok\":1}");
             Assert.Equal("native:{\"ok\":1}", Got());
+
+            // A native reply goes to its node, and one for a node that is gone is dropped.
+            foreach (string native in new[] { "NativeIos", "NativeAndroid", "NativeWindows" })
+            {
+                MethodInfo reply = typeof(MyNativeCall).Assembly.GetType(native).GetMethod("CbFunAsyn", BindingFlags.NonPublic | BindingFlags.Static);
+                foreach (string node in new[] { "/Gone", "/Share" })
+                {
+                    object[] args = { node, "NativeCallback", native };
+                    if (native != "NativeIos") args = System.Array.ConvertAll(args, a => (object)Marshal.StringToHGlobalAnsi((string)a));
+                    reply.Invoke(null, args);
+                }
+            }
+            Assert.Equal("native:{\"ok\":1},native:NativeIos,native:NativeAndroid,native:NativeWindows", Got());
         }
 
         [Fact]

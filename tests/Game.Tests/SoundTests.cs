@@ -54,6 +54,7 @@ namespace Game.Tests
 
             MySoundManager.soundSwitch = false;
             Assert.Equal(-1, MySoundManager.PlaySound(PiPei));
+            MySoundManager.PlaySoundOnce(PiPei);
             Assert.Empty(Playing("PiPei"));
         }
 

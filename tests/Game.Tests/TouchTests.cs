@@ -33,14 +33,19 @@ namespace Game.Tests
 
         static bool Click(GameObject go) { return ExecuteEvents.Execute(go, new PointerEventData { pointerPress = go }, ExecuteEvents.pointerClickHandler); }
 
-        [Fact]
-        public void ABehaviorRunningTouch2DActionSucceedsOnAClickAndPutsBackTheLayerMaskAndCollider()
+        [Theory]
+        [InlineData(typeof(Touch2DAction))]
+        [InlineData(typeof(Touch3DAction))]
+        public void ABehaviorRunningATouchActionSucceedsOnAClickPutsBackTheLayerMaskAndColliderAndWaitsAgainWhenRerun(System.Type action)
         {
             GameObject button = new GameObject("button") { layer = 0 };
             Collider collider = button.AddComponent<Collider>();
             collider.enabled = false;
             Behavior tree = new GameObject("tree").AddComponent<Behavior>();
-            tree.GetBehaviorSource().Tasks.Add(new Touch2DAction { clickTran = new SharedTransform { Name = "button", IsShared = true }, layer = 4 });
+            dynamic task = System.Activator.CreateInstance(action);
+            task.clickTran = new SharedTransform { Name = "button", IsShared = true };
+            task.layer = (SharedInt)4;
+            tree.GetBehaviorSource().Tasks.Add(task);
             tree.SetVariable("button", new SharedTransform());
             lua["tree"] = tree;
             lua["button"] = button.transform;
@@ -63,6 +68,13 @@ namespace Game.Tests
             Assert.Equal(1, raycaster.eventMask.value);
             Assert.False(collider.enabled);
             Assert.False(Click(button));
+
+            tree.EnableBehavior();
+            Engine.Step();
+            Assert.Equal(TaskStatus.Running, tree.ExecutionStatus);
+            Assert.True(Click(button));
+            Engine.Step();
+            Assert.Equal(TaskStatus.Success, tree.ExecutionStatus);
         }
 
         /// <summary>An apple at the origin to drag onto a basket 3 units to the right, with a TouchDrag2DAction running.</summary>
@@ -150,6 +162,15 @@ namespace Game.Tests
             Assert.False(Drag.Playing(drag.task.layDown));
             Assert.Equal(TaskStatus.Running, drag.tree.ExecutionStatus);
             Assert.Equal(4, drag.apple.layer);
+
+            // Ended, the task leaves no handler behind for the next task on the same object.
+            drag.tree.DisableBehavior();
+            Behavior next = new GameObject("next").AddComponent<Behavior>();
+            next.GetBehaviorSource().Tasks.Add(new TouchDrag2DAction { dragTran = drag.apple.transform, targetTran = drag.basket.transform, layer = 4 });
+            Engine.Step();
+            drag.Move(new Vector2(100, 50));
+            Assert.True(drag.Release());
+            Assert.Equal("Fruit", drag.apple.GetComponent<SpriteRenderer>().sortingLayerName);
         }
 
         [Fact]
