@@ -37,7 +37,6 @@ namespace PianoProject
 
         public bool StopKeyDrop(GameObject _obj)
         {
-            PianoKeyTranslate keyTrans = _obj.GetComponent<PianoKeyTranslate>();
             // Any key reaching the base pauses every key, not just that one.
             return mIsSphereDrop = false;
         }

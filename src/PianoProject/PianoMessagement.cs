@@ -80,7 +80,7 @@ namespace PianoProject
                 mKeyBeginHeight = 300;
                 mKeyInterval = 500;
 
-                baseResist.Find(1280.ToString()).gameObject.SetActive(true);
+                baseResist.Find("1280").gameObject.SetActive(true);
             }
         }
 
@@ -123,7 +123,7 @@ namespace PianoProject
                     PianoKeyTranslateMgr.pianoKeyTranslateMgr.StartKeyDrop();
                     this.mIsStartSong = true;
                 });
-            }); ;
+            });
         }
 
 
