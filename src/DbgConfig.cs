@@ -39,16 +39,16 @@ public class DbgConfig
     /// <summary>
     /// Every set rewrites the whole file with all keys.
     /// </summary>
-    public static void SetConfig(string key, int def)
+    public static void SetConfig(string key, int value)
     {
-        configDict[key] = def;
+        configDict[key] = value;
         string json = LitJson.JsonMapper.ToJson(configDict);
         File.WriteAllText(cfgPath, json, System.Text.Encoding.UTF8);
     }
 
-    public static void SetConfig(string key, string def)
+    public static void SetConfig(string key, string value)
     {
-        configDict[key] = def;
+        configDict[key] = value;
         string json = LitJson.JsonMapper.ToJson(configDict);
         File.WriteAllText(cfgPath, json, System.Text.Encoding.UTF8);
     }

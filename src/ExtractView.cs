@@ -74,8 +74,7 @@ public class ExtractView : View
 
         PanelManager manager = LuaHelper.GetPanelManager();
         GameObject go = manager.CreatePanel(prefab);
-        ExtractView obj = go.AddComponent<ExtractView>();
-        return obj;
+        return go.AddComponent<ExtractView>();
     }
 
     /// <summary>

@@ -15,8 +15,7 @@ public class IAPManager : IStoreListener
     {
         if(_ids != null)
         {
-            string[] arr = _ids.Split(new char[] { ';' });
-            ids = arr;
+            ids = _ids.Split(new char[] { ';' });
         }
         var module = StandardPurchasingModule.Instance();
         var builder = ConfigurationBuilder.Instance(module);

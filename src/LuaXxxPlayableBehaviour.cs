@@ -13,12 +13,12 @@ public class LuaXxxPlayableBehaviour : LuaPlayableBehaviour
             LuaManager luaMgr = LuaHelper.GetLuaManager ();
             // When this script function is absent, the result stays null and every hook falls back
             // to the base behaviour.
-            LuaFunction npfb = luaMgr.GetFunction ("XxxPlayableBehaviourParse.NewXxxPlayableBehaviour");
-            if (npfb != null)
+            LuaFunction func = luaMgr.GetFunction ("XxxPlayableBehaviourParse.NewXxxPlayableBehaviour");
+            if (func != null)
             {
-                luaClsInst = npfb.Invoke<LuaXxxPlayableBehaviour, LuaKVData, LuaTable> (this, xxxData);
+                luaClsInst = func.Invoke<LuaXxxPlayableBehaviour, LuaKVData, LuaTable> (this, xxxData);
                 // Released right after its single use; only the returned instance is kept.
-                npfb.Dispose ();
+                func.Dispose ();
             }
         }
         return luaClsInst;

@@ -67,8 +67,7 @@ public class UpdateView : View
 
         PanelManager panelManager = LuaHelper.GetPanelManager();
         GameObject go = panelManager.CreatePanel(prefabGo);
-        UpdateView updateView = go.AddComponent<UpdateView>();
-        return updateView;
+        return go.AddComponent<UpdateView>();
     }
 
     private void Awake()
