@@ -114,10 +114,6 @@ namespace LuaFramework
                 object[] objs = Util.CallMethod(luaClsName, "New", this, _paramDict);
                 if (objs != null && objs.Length > 0)
                     _luaClsInst = (LuaTable)objs[0];
-                else
-                { 
-                    var name = MyUtil.GetNodePath(this.transform);
-                }
             }
 
             // Cleared here as well, so a component added later by other means starts with no class

@@ -49,8 +49,7 @@ namespace LuaFramework {
         /// </summary>
         public GameObject CreatePanel(string assetPath, bool force) {
             if (force) {
-                var gmObj = _CreatePanelByPath(assetPath);
-                return gmObj;
+                return _CreatePanelByPath(assetPath);
             } else {
                 return CreatePanel(assetPath);
             }
@@ -65,14 +64,12 @@ namespace LuaFramework {
                 return gmObj;
             }
 
-            gmObj = _CreatePanelByPath(assetPath);
-            return gmObj;
+            return _CreatePanelByPath(assetPath);
         }
 
         [NoToLua]
         public GameObject CreatePanel(GameObject prefab) {
-            GameObject gmObj = _CreatePanelByPrefab(prefab);
-            return gmObj;
+            return _CreatePanelByPrefab(prefab);
         }
 
         private GameObject _CreatePanelByPath(string assetPath) {
@@ -106,7 +103,7 @@ namespace LuaFramework {
             //将预设的名字保存下来（默认是带了（clone）后缀、原预设的名字供找路径使用）
             Vector3 pos = Vector3.one;
             Quaternion qua = Quaternion.Euler(Vector3.zero);
-            GameObject obj = GameObject.Instantiate(prefab, pos, qua, Parent) as GameObject;
+            GameObject obj = GameObject.Instantiate(prefab, pos, qua, Parent);
             obj.name = panelName;
             
             Canvas canvas = obj.GetComponent<Canvas>();

@@ -34,16 +34,16 @@ namespace LuaFramework
         private class BundleRefInfo
         {
             public AssetBundle assetBundle;
-            public BundleConfig abCfg02;
+            public BundleConfig abCfg;
             private int referencedCount;  //引用计数
             private float unloadTime; //卸载时间，真正Unload的时间点
             private bool cache;
             public static float OverTime = 60f;
 
-            public BundleRefInfo(AssetBundle assetBundle, BundleConfig abCfg02)
+            public BundleRefInfo(AssetBundle assetBundle, BundleConfig abCfg)
             {
                 this.assetBundle = assetBundle;
-                this.abCfg02 = abCfg02;
+                this.abCfg = abCfg;
                 this.referencedCount = 0;
                 this.unloadTime = 0f;
                 this.cache = false;
@@ -172,7 +172,7 @@ namespace LuaFramework
             // Adjusts each loaded direct dependency recursively, then this bundle, so the
             // dependency graph must have no cycles. A bundle reachable by two paths is adjusted
             // once per path.
-            List<string> depArr = _GetDependence(bundleRefInfo.abCfg02.path);
+            List<string> depArr = _GetDependence(bundleRefInfo.abCfg.path);
             foreach(string depAbName in depArr)
             {
                 BundleRefInfo depInfo = null;
