@@ -130,7 +130,6 @@ public partial class DelegateFactory
         // Each call to Init calls Register again. Calling Init more than once repeats that work,
         // and these static slots are not reset here first.
         DelegateFactory.Register();
-        return;
     }
 
     public delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
