@@ -26,8 +26,8 @@ public class BehaviorDesigner_Runtime_SharedVariable_UnityEngine_GameObjectWrap
 			// The count includes the receiver: self plus the BehaviorSource.
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			BehaviorDesigner.Runtime.SharedVariable<UnityEngine.GameObject> obj = (BehaviorDesigner.Runtime.SharedVariable<UnityEngine.GameObject>)LuaInterface.ToLua.CheckObject<BehaviorDesigner.Runtime.SharedVariable<UnityEngine.GameObject>>(L, 1);
-			BehaviorDesigner.Runtime.BehaviorSource se = (BehaviorDesigner.Runtime.BehaviorSource)LuaInterface.ToLua.CheckObject<BehaviorDesigner.Runtime.BehaviorSource>(L, 2);
-			obj.InitializePropertyMapping(se);
+			BehaviorDesigner.Runtime.BehaviorSource arg0 = (BehaviorDesigner.Runtime.BehaviorSource)LuaInterface.ToLua.CheckObject<BehaviorDesigner.Runtime.BehaviorSource>(L, 2);
+			obj.InitializePropertyMapping(arg0);
 			return 0;
 		}
 		catch (System.Exception e)

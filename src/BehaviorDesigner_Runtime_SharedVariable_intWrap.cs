@@ -39,9 +39,9 @@ public class BehaviorDesigner_Runtime_SharedVariable_intWrap
 			// Exactly two arguments: the variable itself (method called with colon syntax) and the
 			// behaviour source.
 			ToLua.CheckArgsCount(L, 2);
-			SharedVariable<int> arg0 = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
-			BehaviorSource arg1 = (BehaviorSource)ToLua.CheckObject<BehaviorSource>(L, 2);
-			arg0.InitializePropertyMapping(arg1);
+			SharedVariable<int> obj = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
+			BehaviorSource arg0 = (BehaviorSource)ToLua.CheckObject<BehaviorSource>(L, 2);
+			obj.InitializePropertyMapping(arg0);
 			result = 0;
 		}
 		catch (Exception e)
@@ -58,11 +58,11 @@ public class BehaviorDesigner_Runtime_SharedVariable_intWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			SharedVariable<int> arg0 = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
+			SharedVariable<int> obj = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
 			// The value comes back boxed as object, so ToLua.Push picks the script type at run
 			// time rather than always pushing an integer.
-			object var = arg0.GetValue();
-			ToLua.Push(L, var);
+			object o = obj.GetValue();
+			ToLua.Push(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -79,11 +79,11 @@ public class BehaviorDesigner_Runtime_SharedVariable_intWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			SharedVariable<int> arg0 = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
+			SharedVariable<int> obj = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
 			// The argument is taken untyped; a value that does not fit an int is left to SetValue
 			// to reject, and any exception it throws becomes a script error.
-			object arg1 = ToLua.ToVarObject(L, 2);
-			arg0.SetValue(arg1);
+			object arg0 = ToLua.ToVarObject(L, 2);
+			obj.SetValue(arg0);
 			result = 0;
 		}
 		catch (Exception e)
@@ -100,8 +100,8 @@ public class BehaviorDesigner_Runtime_SharedVariable_intWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			SharedVariable<int> arg0 = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
-			string str = arg0.ToString();
+			SharedVariable<int> obj = (SharedVariable<int>)ToLua.CheckObject<SharedVariable<int>>(L, 1);
+			string str = obj.ToString();
 			LuaDLL.lua_pushstring(L, str);
 			result = 1;
 		}

@@ -39,9 +39,9 @@ public class BehaviorDesigner_Runtime_SharedVariable_stringWrap
 			// Two arguments are required: the receiver in slot 1 and the behaviour source in slot
 			// 2.
 			ToLua.CheckArgsCount(L, 2);
-			SharedVariable<string> arg0 = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
-			BehaviorSource arg1 = (BehaviorSource)ToLua.CheckObject<BehaviorSource>(L, 2);
-			arg0.InitializePropertyMapping(arg1);
+			SharedVariable<string> obj = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
+			BehaviorSource arg0 = (BehaviorSource)ToLua.CheckObject<BehaviorSource>(L, 2);
+			obj.InitializePropertyMapping(arg0);
 			result = 0;
 		}
 		catch (Exception e)
@@ -58,11 +58,11 @@ public class BehaviorDesigner_Runtime_SharedVariable_stringWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			SharedVariable<string> arg0 = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
+			SharedVariable<string> obj = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
 			// Returned as object and pushed by run-time type, so a null stored string reaches the
 			// script through ToLua.Push's own handling.
-			object var = arg0.GetValue();
-			ToLua.Push(L, var);
+			object o = obj.GetValue();
+			ToLua.Push(L, o);
 			result = 1;
 		}
 		catch (Exception e)
@@ -79,11 +79,11 @@ public class BehaviorDesigner_Runtime_SharedVariable_stringWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			SharedVariable<string> arg0 = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
+			SharedVariable<string> obj = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
 			// Taken without a type check; a value of the wrong kind is passed straight on to
 			// SetValue, and any exception it throws is reported to the script.
-			object arg1 = ToLua.ToVarObject(L, 2);
-			arg0.SetValue(arg1);
+			object arg0 = ToLua.ToVarObject(L, 2);
+			obj.SetValue(arg0);
 			result = 0;
 		}
 		catch (Exception e)
@@ -100,8 +100,8 @@ public class BehaviorDesigner_Runtime_SharedVariable_stringWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			SharedVariable<string> arg0 = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
-			string str = arg0.ToString();
+			SharedVariable<string> obj = (SharedVariable<string>)ToLua.CheckObject<SharedVariable<string>>(L, 1);
+			string str = obj.ToString();
 			LuaDLL.lua_pushstring(L, str);
 			result = 1;
 		}

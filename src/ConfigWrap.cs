@@ -33,11 +33,11 @@ public class ConfigWrap
 			}
 			if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
-				string configKey2 = ToLua.CheckString(L, 1);
+				string configKey = ToLua.CheckString(L, 1);
 				// The cast truncates toward zero, so a default of 2.7 becomes 2.
-				int defValue2 = (int)LuaDLL.lua_tonumber(L, 2);
-				int config2 = Config.GetConfig(configKey2, defValue2);
-				LuaDLL.lua_pushinteger(L, config2);
+				int defValue = (int)LuaDLL.lua_tonumber(L, 2);
+				int config = Config.GetConfig(configKey, defValue);
+				LuaDLL.lua_pushinteger(L, config);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: Config.GetConfig");
@@ -74,7 +74,7 @@ public class ConfigWrap
 		try
 		{
 			// This pushes the key name itself, not its stored value. Scripts pass it to GetConfig.
-			LuaDLL.lua_pushstring(L, "buildCode");
+			LuaDLL.lua_pushstring(L, Config.VersionBuild);
 			return 1;
 		}
 		catch (Exception e)
@@ -88,7 +88,7 @@ public class ConfigWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "channelId");
+			LuaDLL.lua_pushstring(L, Config.ChannelId);
 			return 1;
 		}
 		catch (Exception e)
@@ -102,7 +102,7 @@ public class ConfigWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "resVer");
+			LuaDLL.lua_pushstring(L, Config.ResVer);
 			return 1;
 		}
 		catch (Exception e)

@@ -79,7 +79,7 @@ public class ExtractViewWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "extract.txt");
+			LuaDLL.lua_pushstring(L, ExtractView.ExtractFile);
 			return 1;
 		}
 		catch (Exception e)
@@ -93,7 +93,7 @@ public class ExtractViewWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "resources_extract.ab");
+			LuaDLL.lua_pushstring(L, ExtractView.BundlePath);
 			return 1;
 		}
 		catch (Exception e)
@@ -107,7 +107,7 @@ public class ExtractViewWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "ExtractResource");
+			LuaDLL.lua_pushstring(L, ExtractView.LuaName);
 			return 1;
 		}
 		catch (Exception e)

@@ -59,8 +59,7 @@ public class ItemsJitterWrap
 			obj = ToLua.ToObject(L, 1);
 			ItemsJitter itemsJitter = (ItemsJitter)obj;
 			UnityEngine.Transform camTransform = itemsJitter.camTransform;
-			// The cast selects the Push overload for Unity objects.
-			ToLua.Push(L, (UnityEngine.Object)camTransform);
+			ToLua.Push(L, camTransform);
 			result = 1;
 		}
 		catch (Exception e)
@@ -80,7 +79,7 @@ public class ItemsJitterWrap
 			obj = ToLua.ToObject(L, 1);
 			ItemsJitter itemsJitter = (ItemsJitter)obj;
 			float shake = itemsJitter.shake;
-			LuaDLL.lua_pushnumber(L, (double)shake);
+			LuaDLL.lua_pushnumber(L, shake);
 			result = 1;
 		}
 		catch (Exception e)
@@ -100,7 +99,7 @@ public class ItemsJitterWrap
 			obj = ToLua.ToObject(L, 1);
 			ItemsJitter itemsJitter = (ItemsJitter)obj;
 			float shakeAmount = itemsJitter.shakeAmount;
-			LuaDLL.lua_pushnumber(L, (double)shakeAmount);
+			LuaDLL.lua_pushnumber(L, shakeAmount);
 			result = 1;
 		}
 		catch (Exception e)
@@ -120,7 +119,7 @@ public class ItemsJitterWrap
 			obj = ToLua.ToObject(L, 1);
 			ItemsJitter itemsJitter = (ItemsJitter)obj;
 			float decreaseFactor = itemsJitter.decreaseFactor;
-			LuaDLL.lua_pushnumber(L, (double)decreaseFactor);
+			LuaDLL.lua_pushnumber(L, decreaseFactor);
 			result = 1;
 		}
 		catch (Exception e)

@@ -55,14 +55,14 @@ public class LeanTweenPathWrap
 			// The cast truncates toward zero, so 2.9 becomes 2 and -1.5 becomes -1. The same
 			// truncation applies to every int read in this file.
 			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			Vector3 a = ToLua.ToVector3(L, 3);
-			Transform o = leanTweenPath.createChild(num, a);
+			Vector3 position = ToLua.ToVector3(L, 3);
+			Transform o = leanTweenPath.createChild(num, position);
 			ToLua.Push(L, o);
 			return 1;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -78,7 +78,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -95,7 +95,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -112,7 +112,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -128,7 +128,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -145,7 +145,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -162,7 +162,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -184,7 +184,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -277,7 +277,7 @@ public class LeanTweenPathWrap
 			obj = ToLua.ToObject(L, 1);
 			LeanTweenPath leanTweenPath = (LeanTweenPath)obj;
 			float controlSize = leanTweenPath.controlSize;
-			LuaDLL.lua_pushnumber(L, (double)controlSize);
+			LuaDLL.lua_pushnumber(L, controlSize);
 			return 1;
 		}
 		catch (Exception e)
@@ -388,7 +388,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -402,7 +402,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -629,7 +629,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 
@@ -645,7 +645,7 @@ public class LeanTweenPathWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, (object)null);
+			return LuaDLL.toluaL_exception(L, e, null);
 		}
 	}
 

@@ -70,17 +70,15 @@ public class LuaFramework_ResourceManagerWrap
                 LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
                 string abName = ToLua.CheckString(L, 2);
                 resourceManager.UnloadAssetBundle(abName, false);
-                result = 0;
-                return result;
+                return 0;
             }
             if (num == 3)
             {
-                LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-                string abName2 = ToLua.CheckString(L, 2);
+                LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+                string abName = ToLua.CheckString(L, 2);
                 bool unloadLoadAssets = LuaDLL.luaL_checkboolean(L, 3);
-                resourceManager2.UnloadAssetBundle(abName2, unloadLoadAssets);
-                result = 0;
-                return result;
+                resourceManager.UnloadAssetBundle(abName, unloadLoadAssets);
+                return 0;
             }
             // Any argument count other than the two listed reaches this point and raises a Lua
             // error.
@@ -108,18 +106,16 @@ public class LuaFramework_ResourceManagerWrap
                 // Nothing is returned to Lua here; the loaded assets reach the script only through
                 // func.
                 resourceManager.LoadAssetAsync(assetPaths, func);
-                result = 0;
-                return result;
+                return 0;
             }
             if (num == 4)
             {
-                LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-                string[] assetPaths2 = ToLua.CheckStringArray(L, 2);
+                LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+                string[] assetPaths = ToLua.CheckStringArray(L, 2);
                 Type[] types = ToLua.CheckObjectArray<Type>(L, 3);
-                LuaFunction func2 = ToLua.CheckLuaFunction(L, 4);
-                resourceManager2.LoadAssetAsync(assetPaths2, types, func2);
-                result = 0;
-                return result;
+                LuaFunction func = ToLua.CheckLuaFunction(L, 4);
+                resourceManager.LoadAssetAsync(assetPaths, types, func);
+                return 0;
             }
             result = LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadAssetAsync");
         }
@@ -144,19 +140,17 @@ public class LuaFramework_ResourceManagerWrap
                 UnityEngine.Object[] array = resourceManager.LoadAssetSync(paths);
                 // The whole result array is pushed as one value, so Lua receives a single array
                 // and not one value per asset.
-                ToLua.Push(L, (Array)array);
-                result = 1;
-                return result;
+                ToLua.Push(L, array);
+                return 1;
             }
             if (num == 3)
             {
-                LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-                string[] paths2 = ToLua.CheckStringArray(L, 2);
+                LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+                string[] paths = ToLua.CheckStringArray(L, 2);
                 Type[] types = ToLua.CheckObjectArray<Type>(L, 3);
-                UnityEngine.Object[] array2 = resourceManager2.LoadAssetSync(paths2, types);
-                ToLua.Push(L, (Array)array2);
-                result = 1;
-                return result;
+                UnityEngine.Object[] array = resourceManager.LoadAssetSync(paths, types);
+                ToLua.Push(L, array);
+                return 1;
             }
             result = LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadAssetSync");
         }
@@ -180,19 +174,17 @@ public class LuaFramework_ResourceManagerWrap
                 string sceneName = ToLua.CheckString(L, 2);
                 UnityEngine.AsyncOperation o = resourceManager.LoadSceneAsync(sceneName);
                 ToLua.PushObject(L, o);
-                result = 1;
-                return result;
+                return 1;
             }
             if (num == 3)
             {
-                LuaFramework.ResourceManager resourceManager2 = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
-                string sceneName2 = ToLua.CheckString(L, 2);
+                LuaFramework.ResourceManager resourceManager = (LuaFramework.ResourceManager)ToLua.CheckObject<LuaFramework.ResourceManager>(L, 1);
+                string sceneName = ToLua.CheckString(L, 2);
                 // The mode must arrive as a boxed LoadSceneMode enum value, not a plain number.
                 UnityEngine.SceneManagement.LoadSceneMode mode = (UnityEngine.SceneManagement.LoadSceneMode)ToLua.CheckObject(L, 3, typeof(UnityEngine.SceneManagement.LoadSceneMode));
-                UnityEngine.AsyncOperation o2 = resourceManager2.LoadSceneAsync(sceneName2, mode);
-                ToLua.PushObject(L, o2);
-                result = 1;
-                return result;
+                UnityEngine.AsyncOperation o = resourceManager.LoadSceneAsync(sceneName, mode);
+                ToLua.PushObject(L, o);
+                return 1;
             }
             result = LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.ResourceManager.LoadSceneAsync");
         }

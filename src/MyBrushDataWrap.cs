@@ -172,7 +172,7 @@ public class MyBrushDataWrap
 			float brushScale = myBrushData.brushScale;
 			// Widening float to double is exact, so Lua sees exactly what is stored. Any rounding
 			// already happened in the setter.
-			LuaDLL.lua_pushnumber(L, (double)brushScale);
+			LuaDLL.lua_pushnumber(L, brushScale);
 			return 1;
 		}
 		catch (Exception e)
@@ -190,7 +190,7 @@ public class MyBrushDataWrap
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
 			float rotateAngle = myBrushData.rotateAngle;
-			LuaDLL.lua_pushnumber(L, (double)rotateAngle);
+			LuaDLL.lua_pushnumber(L, rotateAngle);
 			return 1;
 		}
 		catch (Exception e)
@@ -208,7 +208,7 @@ public class MyBrushDataWrap
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
 			float brushNormalBlend = myBrushData.brushNormalBlend;
-			LuaDLL.lua_pushnumber(L, (double)brushNormalBlend);
+			LuaDLL.lua_pushnumber(L, brushNormalBlend);
 			return 1;
 		}
 		catch (Exception e)
@@ -226,7 +226,7 @@ public class MyBrushDataWrap
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
 			float brushHeightBlend = myBrushData.brushHeightBlend;
-			LuaDLL.lua_pushnumber(L, (double)brushHeightBlend);
+			LuaDLL.lua_pushnumber(L, brushHeightBlend);
 			return 1;
 		}
 		catch (Exception e)
@@ -463,10 +463,7 @@ public class MyBrushDataWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
-			// Unboxing to int works only while the enum's underlying type is int. Any other
-			// underlying type would throw InvalidCastException here, and the catch would turn it
-			// into a Lua error.
-			Brush.ColorBlendType colorBlendType = (Brush.ColorBlendType)((int)ToLua.CheckObject(L, 2, typeof(Brush.ColorBlendType)));
+			Brush.ColorBlendType colorBlendType = (Brush.ColorBlendType)ToLua.CheckObject(L, 2, typeof(Brush.ColorBlendType));
 			myBrushData.colorBlendType = colorBlendType;
 			return 0;
 		}
@@ -484,9 +481,7 @@ public class MyBrushDataWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
-			// Same unboxing rule as colorBlendType: the boxed enum must have int as its underlying
-			// type.
-			Brush.NormalBlendType normalBlendType = (Brush.NormalBlendType)((int)ToLua.CheckObject(L, 2, typeof(Brush.NormalBlendType)));
+			Brush.NormalBlendType normalBlendType = (Brush.NormalBlendType)ToLua.CheckObject(L, 2, typeof(Brush.NormalBlendType));
 			myBrushData.normalBlendType = normalBlendType;
 			return 0;
 		}
@@ -504,9 +499,7 @@ public class MyBrushDataWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			MyBrushData myBrushData = (MyBrushData)obj;
-			// Same unboxing rule as colorBlendType: the boxed enum must have int as its underlying
-			// type.
-			Brush.HeightBlendType heightBlendType = (Brush.HeightBlendType)((int)ToLua.CheckObject(L, 2, typeof(Brush.HeightBlendType)));
+			Brush.HeightBlendType heightBlendType = (Brush.HeightBlendType)ToLua.CheckObject(L, 2, typeof(Brush.HeightBlendType));
 			myBrushData.heightBlendType = heightBlendType;
 			return 0;
 		}

@@ -28,9 +28,9 @@ public class MyPhysics2DTriggerWrap
 		{
 			ToLua.CheckArgsCount(L, 3);
 			MyPhysics2DTrigger myPhysics2DTrigger = (MyPhysics2DTrigger)ToLua.CheckObject<MyPhysics2DTrigger>(L, 1);
-			MyPhysics2DTrigger.Physics2DTriggerType type = (MyPhysics2DTrigger.Physics2DTriggerType)((int)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType)));
-			UnityEngine.Events.UnityAction<UnityEngine.Collider2D> obj = (UnityEngine.Events.UnityAction<UnityEngine.Collider2D>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<UnityEngine.Collider2D>>(L, 3);
-			myPhysics2DTrigger.AddListener(type, obj);
+			MyPhysics2DTrigger.Physics2DTriggerType type = (MyPhysics2DTrigger.Physics2DTriggerType)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType));
+			UnityEngine.Events.UnityAction<UnityEngine.Collider2D> action = (UnityEngine.Events.UnityAction<UnityEngine.Collider2D>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<UnityEngine.Collider2D>>(L, 3);
+			myPhysics2DTrigger.AddListener(type, action);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -52,16 +52,16 @@ public class MyPhysics2DTriggerWrap
 			if (num == 2)
 			{
 				MyPhysics2DTrigger myPhysics2DTrigger = (MyPhysics2DTrigger)ToLua.CheckObject<MyPhysics2DTrigger>(L, 1);
-				MyPhysics2DTrigger.Physics2DTriggerType type = (MyPhysics2DTrigger.Physics2DTriggerType)((int)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType)));
+				MyPhysics2DTrigger.Physics2DTriggerType type = (MyPhysics2DTrigger.Physics2DTriggerType)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType));
 				myPhysics2DTrigger.RemoveListener(type);
 				result = 0;
 			}
 			else if (num == 3)
 			{
-				MyPhysics2DTrigger myPhysics2DTrigger2 = (MyPhysics2DTrigger)ToLua.CheckObject<MyPhysics2DTrigger>(L, 1);
-				MyPhysics2DTrigger.Physics2DTriggerType type2 = (MyPhysics2DTrigger.Physics2DTriggerType)((int)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType)));
-				UnityEngine.Events.UnityAction<UnityEngine.Collider2D> obj = (UnityEngine.Events.UnityAction<UnityEngine.Collider2D>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<UnityEngine.Collider2D>>(L, 3);
-				myPhysics2DTrigger2.RemoveListener(type2, obj);
+				MyPhysics2DTrigger myPhysics2DTrigger = (MyPhysics2DTrigger)ToLua.CheckObject<MyPhysics2DTrigger>(L, 1);
+				MyPhysics2DTrigger.Physics2DTriggerType type = (MyPhysics2DTrigger.Physics2DTriggerType)ToLua.CheckObject(L, 2, typeof(MyPhysics2DTrigger.Physics2DTriggerType));
+				UnityEngine.Events.UnityAction<UnityEngine.Collider2D> action = (UnityEngine.Events.UnityAction<UnityEngine.Collider2D>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<UnityEngine.Collider2D>>(L, 3);
+				myPhysics2DTrigger.RemoveListener(type, action);
 				result = 0;
 			}
 			else

@@ -31,7 +31,7 @@ public class TalkingDataScriptWrap
 				LuaTable table = ToLua.ToLuaTable(L, 2);
 				LuaTable args = ToLua.ToLuaTable(L, 3);
 				LuaTable o = TalkingDataScript.AddLuaComponent(go, table, args);
-				ToLua.Push(L, (LuaBaseRef)o);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else if (num == 3 && TypeChecker.CheckTypes<string, LuaTable>(L, 2))
@@ -40,7 +40,7 @@ public class TalkingDataScriptWrap
 				string name = ToLua.ToString(L, 2);
 				LuaTable args = ToLua.ToLuaTable(L, 3);
 				LuaTable o = TalkingDataScript.AddLuaComponent(go, name, args);
-				ToLua.Push(L, (LuaBaseRef)o);
+				ToLua.Push(L, o);
 				result = 1;
 			}
 			else

@@ -156,8 +156,7 @@ public class UnityEngine_AnimatorTransitionInfoWrap
 			obj = ToLua.ToObject(L, 1);
 			AnimatorTransitionInfo animatorTransitionInfo = (AnimatorTransitionInfo)obj;
 			DurationUnit durationUnit = animatorTransitionInfo.durationUnit;
-			// The cast to Enum picks the Push overload for enums.
-			ToLua.Push(L, (Enum)durationUnit);
+			ToLua.Push(L, durationUnit);
 			result = 1;
 		}
 		catch (Exception e)
@@ -178,7 +177,7 @@ public class UnityEngine_AnimatorTransitionInfoWrap
 			AnimatorTransitionInfo animatorTransitionInfo = (AnimatorTransitionInfo)obj;
 			float duration = animatorTransitionInfo.duration;
 			// lua_pushnumber takes a double; widening a float to a double loses nothing.
-			LuaDLL.lua_pushnumber(L, (double)duration);
+			LuaDLL.lua_pushnumber(L, duration);
 			result = 1;
 		}
 		catch (Exception e)
@@ -198,7 +197,7 @@ public class UnityEngine_AnimatorTransitionInfoWrap
 			obj = ToLua.ToObject(L, 1);
 			AnimatorTransitionInfo animatorTransitionInfo = (AnimatorTransitionInfo)obj;
 			float normalizedTime = animatorTransitionInfo.normalizedTime;
-			LuaDLL.lua_pushnumber(L, (double)normalizedTime);
+			LuaDLL.lua_pushnumber(L, normalizedTime);
 			result = 1;
 		}
 		catch (Exception e)

@@ -7,11 +7,11 @@ public class UnityEngine_Playables_DirectorUpdateModeWrap
 	{
 		L.BeginEnum(typeof(UnityEngine.Playables.DirectorUpdateMode));
 		// The null setter leaves these members read-only from Lua.
-		L.RegVar("DSPClock", (LuaCSFunction)get_DSPClock, null);
-		L.RegVar("GameTime", (LuaCSFunction)get_GameTime, null);
-		L.RegVar("UnscaledGameTime", (LuaCSFunction)get_UnscaledGameTime, null);
-		L.RegVar("Manual", (LuaCSFunction)get_Manual, null);
-		L.RegFunction("IntToEnum", (LuaCSFunction)IntToEnum);
+		L.RegVar("DSPClock", get_DSPClock, null);
+		L.RegVar("GameTime", get_GameTime, null);
+		L.RegVar("UnscaledGameTime", get_UnscaledGameTime, null);
+		L.RegVar("Manual", get_Manual, null);
+		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 		// Registering these lets generic marshalling check and push this enum type.
 		TypeTraits<UnityEngine.Playables.DirectorUpdateMode>.Check = CheckType;

@@ -192,9 +192,7 @@ public class UnityEngine_SortingLayerWrap
     {
         try
         {
-            // The cast picks the Push overload for arrays, so Lua gets one array object holding
-            // every sorting layer.
-            LuaInterface.ToLua.Push(L, (System.Array)UnityEngine.SortingLayer.layers);
+            LuaInterface.ToLua.Push(L, UnityEngine.SortingLayer.layers);
             return 1;
         }
         catch (System.Exception e)

@@ -195,7 +195,7 @@ public class UpdateViewWrap
 	{
 		try
 		{
-			LuaDLL.lua_pushstring(L, "abres.bytes");
+			LuaDLL.lua_pushstring(L, UpdateView.UpdateFile);
 			return 1;
 		}
 		catch (Exception e)
