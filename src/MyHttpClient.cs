@@ -24,7 +24,7 @@ public static class MyHttpClient
     }
     private static void CheckHttpsUrl(string url,HttpClient client)
     {
-        bool flag = false;
+        bool useCertificates = false;
         if (url.StartsWith("https"))
         {
             System.Net.ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
@@ -35,12 +35,12 @@ public static class MyHttpClient
             {
                 if (url.Contains(name))
                 {
-                    flag = true;
+                    useCertificates = true;
                     break;
                 }
             }
         }
-        if (flag)
+        if (useCertificates)
         {
             SetCertificates(client);
         }
@@ -63,8 +63,7 @@ public static class MyHttpClient
     }
     public static FileStream GetFileStream(string filePath)
     {
-        FileStream image = new FileStream(filePath, FileMode.Open);
-        return image;
+        return new FileStream(filePath, FileMode.Open);
     }
 
     public static void UploadFile(string url, MultipartFormDataContent content, Action<string, int> hander)

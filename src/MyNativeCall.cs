@@ -89,11 +89,7 @@ public class MyNativeCall : LuaBehaviour {
 	}
 
 	private static string _SendEventToNative(string eventId, string eventData) {
-		string retrnVal = "{}";
-
 		// Every call goes through the Android bridge, whatever the platform.
-		retrnVal = NativeAndroid.SendEventToNative (eventId, eventData);
-
-		return retrnVal;
+		return NativeAndroid.SendEventToNative (eventId, eventData);
 	}
 }

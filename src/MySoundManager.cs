@@ -10,7 +10,7 @@ public static class MySoundManager
     static int musicID = -1;
     static bool bMusicSwitch = true;
     static bool bSoundSwitch = true;
-    static Dictionary<int,string> clip2idDict = new Dictionary<int, string>();
+    static Dictionary<int,string> id2clipDict = new Dictionary<int, string>();
     static System.Action<int> hzr;
     public static bool musicSwitch 
     {
@@ -154,9 +154,9 @@ public static class MySoundManager
     public static void SetSoundPersist(string clipPath)
     {
         int sid = -1;
-        if(clip2idDict.ContainsValue(clipPath))
+        if(id2clipDict.ContainsValue(clipPath))
         {
-            foreach(var kv in clip2idDict)
+            foreach(var kv in id2clipDict)
             {
                 if(kv.Value.Equals(clipPath))
                 {
@@ -188,16 +188,12 @@ public static class MySoundManager
 
     public static int  PlaySound(string clipPath)
     {
-        int soundID = -1;
-        soundID = PlaySound(clipPath, 1, false, null);
-        return soundID;
+        return PlaySound(clipPath, 1, false, null);
     }
 
     public static int  PlaySound(string clipPath, bool loop)
     {
-        int soundID = -1;
-        soundID = PlaySound(clipPath, 1, loop, null);
-        return soundID;
+        return PlaySound(clipPath, 1, loop, null);
     }
 
     public static int  PlaySound(string clipPath, float volume, bool loop, Transform sourceTransform)
@@ -250,7 +246,7 @@ public static class MySoundManager
     public static void  StopSound(string clipPath)
     {
         List<int> ids = new List<int> ();
-        foreach(var kv in clip2idDict)
+        foreach(var kv in id2clipDict)
         {
             if(kv.Value.Equals(clipPath))
             {
@@ -260,7 +256,7 @@ public static class MySoundManager
         }
         foreach(var key in ids)
         {
-            clip2idDict.Remove (key);
+            id2clipDict.Remove (key);
         }
     }
 
@@ -275,7 +271,7 @@ public static class MySoundManager
 
     public static bool  IsPlaySound(string clipPath)
     {
-        if(clip2idDict.ContainsValue(clipPath))
+        if(id2clipDict.ContainsValue(clipPath))
         {
             return true;
         }
@@ -333,7 +329,7 @@ public static class MySoundManager
         {
             SoundManager.handleDestroySound = DestroySoundHandle;
         }
-        if (clip2idDict.ContainsValue(clipPath))
+        if (id2clipDict.ContainsValue(clipPath))
         {
             if (force)
             {
@@ -346,7 +342,7 @@ public static class MySoundManager
         }
         LuaHelper.GetResManager ().LoadAssetSync ( new string[]{ clipPath },new Type[]{typeof(AudioClip)},(objArr)=>
         {
-            if(clip2idDict.ContainsValue(clipPath)&&!force)
+            if(id2clipDict.ContainsValue(clipPath)&&!force)
             {
                 return;
             }
@@ -354,7 +350,7 @@ public static class MySoundManager
             if(ac)
             {
                 int soundId = SoundManager.PlaySound(ac, 1, loop, null);
-                clip2idDict.Add(soundId, clipPath);
+                id2clipDict.Add(soundId, clipPath);
             }
             else
             {
@@ -366,9 +362,9 @@ public static class MySoundManager
 
     public static void DestroySoundHandle(Int32 soundId)
     {
-        if(clip2idDict.ContainsKey(soundId))
+        if(id2clipDict.ContainsKey(soundId))
         {
-            clip2idDict.Remove (soundId);
+            id2clipDict.Remove (soundId);
         }
     }
 

@@ -51,12 +51,10 @@ static class NativeIos {
 			SetCbFunForAsyn (CbFunAsyn);
 			init = true;
 		}
-		string retrnVal = "{}";
 		// Reset so a native call that never invokes SetReturn yields "{}" rather than the previous
 		// reply.
 		jsStr = "{}";
 		SendEventToNative (eventId, eventData, SetReturn);
-		retrnVal = jsStr;
-		return retrnVal;
+		return jsStr;
 	}
 }

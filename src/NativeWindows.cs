@@ -42,7 +42,6 @@ static class NativeWindows {
 	 * eventData 是 json 格式的字符串
 	 */
 	public static string SendEventToNative02(string eventId, string eventData) {
-		string retrnVal = "{}";
 		// The async callback is registered with the native library once, before the first
 		// synchronous call.
 		if (!init) {
@@ -52,8 +51,6 @@ static class NativeWindows {
 		IntPtr jsStr = SendEventToNative (eventId, eventData);
 		// The native library returns an ANSI string pointer; it is copied into a managed string
 		// here.
-		retrnVal = Marshal.PtrToStringAnsi (jsStr);
-
-		return retrnVal;
+		return Marshal.PtrToStringAnsi (jsStr);
 	}
 }

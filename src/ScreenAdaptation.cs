@@ -18,13 +18,13 @@ public class ScreenAdaptation : MonoBehaviour
         float scale = 0;
 
         // Both values are width divided by height, e.g. 1920x1080 gives about 1.78.
-        float width = canvasScaler.referenceResolution.x / canvasScaler.referenceResolution.y;//横/纵
-        float height = (float)Screen.width / Screen.height;//横/纵
+        float referenceAspect = canvasScaler.referenceResolution.x / canvasScaler.referenceResolution.y;//横/纵
+        float screenAspect = (float)Screen.width / Screen.height;//横/纵
         // A 1024x768 screen (1.33) is narrower than 1.78, so it matches width. A 2400x1080 screen
         // (2.22) leaves scale 0 and matches height.
-        if (height < width)
+        if (screenAspect < referenceAspect)
         {
-            scale = width / height;
+            scale = referenceAspect / screenAspect;
         }
         if (scale == 0)
         {

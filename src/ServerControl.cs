@@ -16,7 +16,7 @@ public class ServerControl : MonoBehaviour
 	float yieldWait = 0.5f;
 	string dataString = string.Empty;
 
-	string getChannelId;
+	string channelId;
 
 	public ServerInfo m_ServerInfo;
 
@@ -24,14 +24,14 @@ public class ServerControl : MonoBehaviour
 	{
 		m_pIns = this;
 		NativeAndroid.SendEventToNative("loginStatis", SystemInfo.deviceUniqueIdentifier);
-		getChannelId = NativeAndroid.SendEventToNative("getChannelId", string.Empty);
+		channelId = NativeAndroid.SendEventToNative("getChannelId", string.Empty);
 	}
 
     void Start()
     {
         // Produces a query like "?idg=20200708&env=PRD&version=1.0.0&ch=<channel>&plf=android";
         // the channel id comes from native code.
-        RequestServer(new UrlInfo("20200708", "PRD", "1.0.0", getChannelId, "android"));
+        RequestServer(new UrlInfo("20200708", "PRD", "1.0.0", channelId, "android"));
     }
 
     /// <summary>
@@ -116,7 +116,7 @@ public class ServerInfo
             return;
         }
         // A body that is not valid JSON makes ToObject throw.
-        LitJson.JsonData jsonObj = LitJson.JsonMapper.ToObject(jsonData) as LitJson.JsonData;
+        LitJson.JsonData jsonObj = LitJson.JsonMapper.ToObject(jsonData);
         if (jsonObj["result"].ToString() != "0")
         {
             return;

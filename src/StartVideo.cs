@@ -42,10 +42,10 @@ public class StartVideo : MonoBehaviour
             if (File.Exists(bundleFullPath))
             {
                 // Bundle assets load by bare name, e.g. "Scenes/Start/Video" gives "Video".
-                string bundleName = Path.GetFileName(VideoPath);
+                string videoName = Path.GetFileName(VideoPath);
                 string texName = Path.GetFileName(VideoTexturePath);
                 assetBundle = UnityEngine.AssetBundle.LoadFromFile(bundleFullPath);
-                videoClip = assetBundle.LoadAsset<VideoClip>(bundleName);
+                videoClip = assetBundle.LoadAsset<VideoClip>(videoName);
                 renderTexture = assetBundle.LoadAsset<RenderTexture>(texName);
             }
             else

@@ -42,8 +42,7 @@ public class UIMyDebug : MonoBehaviour
     /// </summary>
     public string GainFileContent(string FilePath)
     {
-        string str = File.ReadAllText(FilePath, System.Text.Encoding.Default);
-        return str;
+        return File.ReadAllText(FilePath, System.Text.Encoding.Default);
     }
 
     void Start()

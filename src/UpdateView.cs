@@ -53,8 +53,8 @@ public class UpdateView : View
             if (File.Exists(bundleFullPath))
             {
                 assetBundle = AssetBundle.LoadFromFile(bundleFullPath);
-                prefabGo = assetBundle.LoadAsset<GameObject>("UpdateView");
-                TextAsset textAsset = assetBundle.LoadAsset<TextAsset>("UpdateResource");
+                prefabGo = assetBundle.LoadAsset<GameObject>(PrefabName);
+                TextAsset textAsset = assetBundle.LoadAsset<TextAsset>(LuaName);
                 _luaCode = textAsset.text;
             }
             else
@@ -205,20 +205,20 @@ public class UpdateView : View
     }
 
     /// <summary>
-    /// Moves rather than copies. Every file in dir01 is moved to the same relative path under
-    /// dir02.
+    /// Moves rather than copies. Every file in srcDir is moved to the same relative path under
+    /// destDir.
     /// </summary>
-    public bool CopyFileByDir(string dir01, string dir02)
+    public bool CopyFileByDir(string srcDir, string destDir)
     {
         bool ok = true;
         List<string> backupFiles = new List<string>();
-        string[] files = Directory.GetFiles(dir01, "*", SearchOption.AllDirectories);
+        string[] files = Directory.GetFiles(srcDir, "*", SearchOption.AllDirectories);
         for (int i = 0; i < files.Length; i++)
         {
             string file = files[i];
-            // Replace changes every match of dir01, e.g. "/tmp/x/a.ab" with dir02 "/data" becomes
-            // "/data/a.ab".
-            string newFile = file.Replace(dir01, dir02);
+            // Replace changes every match of srcDir, e.g. "/tmp/x/a.ab" with destDir "/data"
+            // becomes "/data/a.ab".
+            string newFile = file.Replace(srcDir, destDir);
 
             //先备份
             if (File.Exists(newFile))
